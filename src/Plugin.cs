@@ -1,0 +1,368 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Linq;
+using System.Collections.Generic;
+using System.Collections;
+using BepInEx.Logging;
+using SLMAcore;
+using Landfall.TABS;
+using Landfall.TABS.GameMode;
+using Landfall.TABS.AI.Components.Modifiers;
+using UnityEngine;
+using UnityEngine.Experimental.Rendering;
+using UnityEngine.Scripting;
+using UnityEngine.SceneManagement;
+using Landfall.TABS.GameMode.Interactables;
+using Landfall.TABS.GameMode.Round;
+using Landfall.TABS.UnityEx;
+using UnityEngine.UI;
+using Landfall.TABS.UI;
+using Landfall.TABS.AI;
+using BepInEx;
+using Steamworks;
+using Landfall.TABS.AI.Objectives.Modifier;
+
+namespace JOJO
+{
+    using Init;
+    [BepInPlugin("JOJO", "JOJO", "1.0.0")]
+    public partial class STARTING : BaseUnityPlugin
+    {
+        public STARTING() {}
+        void Start()
+        {
+            Init();
+            START.UnitGlad();
+        }
+        public void 承太郎(UnitBlueprint unit)
+        {
+            unit.m_props = new GameObject[]
+            {
+                JOJO包.LoadAsset<GameObject>("承太郎帽子"),
+                (GameObject)SLMALoader.SDic["clothes"]["legacy_jacket001"],
+                (GameObject)SLMALoader.SDic["clothes"]["legacy_shirt001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Pirate_Coat001"],
+                (GameObject)SLMALoader.SDic["clothes"]["PolicePants001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Western_torso_006"],
+                (GameObject)SLMALoader.SDic["clothes"]["Western_shoes001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Ancient_Belt001"]
+            };
+            unit.m_propData = new PropItemData[]
+            {
+                new PropItemData()
+                {
+                    m_colors = new int[] { 49, -1 },
+                    m_scale = new Vector3(1.25f, 1.25f, 1.25f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { 49, 49, -1 },
+                    m_isTeamColor = new bool[3]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[1] { 15 },
+                    m_isTeamColor = new bool[1]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { 49, 65, 65 },
+                    m_isTeamColor = new bool[3]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { -1, 3, 31 },
+                    m_isTeamColor = new bool[3]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[1] { 15 },
+                    m_isTeamColor = new bool[1]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[1] { 18 },
+                    m_isTeamColor = new bool[1]
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 31, 68 },
+                    m_isTeamColor = new bool[2]
+                },
+            };
+        }
+        public void 白金(UnitBlueprint unit)
+        {
+            unit.m_props = new GameObject[]
+            {
+                (GameObject)SLMALoader.SDic["clothes"]["ottomanian_scarf001"],
+                (GameObject)SLMALoader.SDic["clothes"]["SpawnEyes_SuperPeasant"],
+                (GameObject)SLMALoader.SDic["clothes"]["WrestlingOutfit001"],
+                (GameObject)SLMALoader.SDic["clothes"]["legacy_flagbearer_shoes002"],
+                (GameObject)SLMALoader.SDic["clothes"]["ElvisBoots001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Crusader_HandGuard001"],
+                (GameObject)SLMALoader.SDic["clothes"]["good_gauntlet_glove001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Good_Timeninja_PT_Weapon001"],
+                (GameObject)SLMALoader.SDic["clothes"]["legacy_superboxer_hair001"],
+                (GameObject)SLMALoader.SDic["clothes"]["legacy_superboxer_hair001"],
+                (GameObject)SLMALoader.SDic["clothes"]["good_smitepriest_hat001"],
+                (GameObject)SLMALoader.SDic["clothes"]["good_smitepriest_hat001"],
+                (GameObject)SLMALoader.SDic["clothes"]["Crusader_Knight_ShoulderPad"],
+                (GameObject)SLMALoader.SDic["clothes"]["egyptian_skirt003"],
+                (GameObject)SLMALoader.SDic["clothes"]["Farmer_Belt001"]
+            };
+            unit.m_propData = new PropItemData[]
+            {
+                new PropItemData()
+                {
+                    m_colors = new int[5] { 6, 39, 64, 38, 64 },
+                    m_isTeamColor = new bool[5],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[4] { -1, 49, 40, 49 },
+                    m_isTeamColor = new bool[4],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[4] { 38, 64, 48, 48 },
+                    m_isTeamColor = new bool[4],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 64 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 48 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 48 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[1] { 48 },
+                    m_isTeamColor = new bool[1],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 64 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1.055746f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 48 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.002906442f, -0.02641994f),
+                    m_scale = new Vector3(0.9266844f, 0.5938568f, 0.7067372f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 48, 48 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, -0.0117569f, -0.03230458f),
+                    m_scale = new Vector3(0.8533685f, 0.4721267f, -0.4809773f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { 64, 64, 48 },
+                    m_isTeamColor = new bool[3],
+                    m_positionOffset = new Vector3(0.0f, -0.01f, 0.01168489f),
+                    m_scale = new Vector3(0.8826944f, 0.4281373f, 0.8533683f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { 38, 38, 38 },
+                    m_isTeamColor = new bool[3],
+                    m_positionOffset = new Vector3(0.0f, 0.01168501f, 0.01168501f),
+                    m_scale = new Vector3(1f, -0.4956409f, 0.4428f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 64, 64 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[3] { 40, 40, 40 },
+                    m_isTeamColor = new bool[3],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                },
+                new PropItemData()
+                {
+                    m_colors = new int[2] { 64, 64 },
+                    m_isTeamColor = new bool[2],
+                    m_positionOffset = new Vector3(0.0f, 0.0f, 0.0f),
+                    m_scale = new Vector3(1f, 1f, 1f)
+                }
+            };
+        }
+        public void Init()
+        {
+            白金加承太郎();
+            法皇加花京院();
+            老东西加紫色隐者();
+            阿布德尔加红色魔术师();
+            波鲁那列夫加银色战车();
+            迪奥和theworld();
+            小乞丐和虚度光阴(); 
+            TheReJOrdistAndBadMoonRising();
+            虫箭();
+        }
+        public static UnitBlueprint CreateUnit(string name, UnitBlueprint unit, Faction faction, Sprite sprite)
+        {
+            LandfallUnitDatabase landfallUnitDatabase = LandfallUnitDatabase.GetDatabase();
+            UnitBlueprint unitBlueprint1 = UnityEngine.Object.Instantiate<UnitBlueprint>((UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_TRIBAL_CLUB"]);
+            unitBlueprint1.m_props = (GameObject[])null;
+            unitBlueprint1.RightWeapon = (GameObject)null;
+            unitBlueprint1.MovementComponents = new List<IMovementComponent>()
+      {
+        (IMovementComponent) new KeepRangedDistance()
+      };
+            UnitBlueprint unit1 = unitBlueprint1;
+            landfallUnitDatabase.AddUnitWithID(unit1);
+            unit1.Entity.Name = name;
+            unit1.Entity.SpriteIcon = sprite;
+            if ((UnityEngine.Object)faction != (UnityEngine.Object)null && (UnityEngine.Object)unit1 != (UnityEngine.Object)null)
+            {
+                if (faction.Units == null)
+                    faction.Units = new UnitBlueprint[1] { unit1 };
+                else
+                {
+                    List<UnitBlueprint> list = ((IEnumerable<UnitBlueprint>)faction.Units).ToList<UnitBlueprint>();
+                    list.Add(unit1);
+                    faction.Units = list.ToArray();
+                }
+            }
+            SLMATool.SLMADic.Add(name, unit1);
+            return unit1;
+        }
+        public static Sprite GetSprite(string name)
+        {
+            using (Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name))
+            {
+                Texture2D tex = new Texture2D(4, 4);
+                byte[] buffer1 = new byte[manifestResourceStream.Length];
+                manifestResourceStream.Read(buffer1, 0, (int)manifestResourceStream.Length);
+                ImageConversion.LoadImage((Texture2D)tex, (byte[])buffer1);
+                return Sprite.Create(tex, new Rect(0.0f, 0.0f, (float)tex.width, (float)tex.height), new Vector2(0.5f, 0.5f));
+            }
+        }
+        public void 白金加承太郎()
+        {
+            GameObject gameObject1 = SLMA.UPool.MyPool.AddObject("替身拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, (Sprite)null, 25324563, false);
+            foreach (Renderer componentsInChild in gameObject1.GetComponentsInChildren<Renderer>())
+                componentsInChild.enabled = false;
+            (SLMA.UPool.MyPool.AddObject("白金效果", (GameObject)SLMALoader.SDic["explosions"]["E_ExplosionIceGiant"], true, HideFlags.DontSave, (Sprite)null, 25313, false).GetComponentInChildren<Explosion>()).ignoreTeamMates = true;
+            gameObject1.AddComponent<MeleeWeaponSpawn>().objectToSpawn = SLMA.UPool.MyPool.GetObject("白金效果");
+            GameObject gameObject2 = SLMA.UPool.MyPool.AddObject("隐形拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, (Sprite)null, 7968441, false);
+            foreach (Renderer componentsInChild in gameObject2.GetComponentsInChildren<Renderer>())
+                componentsInChild.enabled = false;
+            Faction faction = SLMATool.CreateFaction("JOJO", (UnitBlueprint[])null, (Sprite)null, 1616);
+            SLMA.s.SetField<Faction>(faction, "m_isSecret", (object)true);
+            faction.Entity.SpriteIcon = JOJO.STARTING.GetSprite("JOJO.png");
+            LandfallUnitDatabase landfallUnitDatabase = LandfallUnitDatabase.GetDatabase();
+            UnitBlueprint unitBlueprint1 = SLMATool.CreateUnit("Jojotaro", (UnitBlueprint)null, faction, (Sprite)null);
+            unitBlueprint1.m_props = (GameObject[])null;
+            unitBlueprint1.RightWeapon = (GameObject)null;
+            unitBlueprint1.MovementComponents = new List<IMovementComponent>()
+      {
+        (IMovementComponent) new KeepRangedDistance()
+      };
+            unitBlueprint1.Entity.SpriteIcon = JOJO.STARTING.GetSprite("承太郎.png");
+            unitBlueprint1.Entity.Name = "Jojotaro";
+            UnitBlueprint unitBlueprint2 = SLMATool.CreateUnit("白金之星", (UnitBlueprint)null, (Faction)null, (Sprite)null);
+            GameObject gameObject3 = SLMA.UPool.MyPool.AddObject("替身使者-白金之星", (UnityEngine.Object)unitBlueprint1.UnitBase, true, HideFlags.DontSave, (Sprite)null, 0, false);
+            gameObject3.GetComponent<Unit>().Entity.GUID = new DatabaseID((byte)12, 94789489U);
+            UnitBlueprint unitBlueprint3 = SLMATool.CreateUnit("Stand-Star Platinum", (UnitBlueprint)null, (Faction)null, (Sprite)null);
+            unitBlueprint3.UnitBase = gameObject3;
+            gameObject3.AddComponent<替身使者>().替身 = unitBlueprint2;
+            gameObject3.GetComponent<替身使者>().射程 = 替身数据库.射程C;
+            gameObject3.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            gameObject3.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            gameObject3.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            gameObject3.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            gameObject3.GetComponent<替身使者>().速度 = 替身数据库.速A;
+            UnityEngine.Debug.LogError((object)"fsdaf");
+            Material material1 = new Material(Shader.Find("Standard"));
+            material1.color = new Color(194f / 255f, 119f / 255f, 217f / 255f, 0.9f);
+            material1.SetFloat("_Mode", 3f);
+            material1.SetInt("_SrcBlend", 5);
+            material1.SetInt("_DstBlend", 10);
+            material1.EnableKeyword("_ALPHABLEND_ON");
+            material1.renderQueue = 3000;
+            TeamColor[] componentsInChildren = SLMA.UPool.MyPool.AddObject("白金之星", (UnityEngine.Object)unitBlueprint2.UnitBase, true, HideFlags.DontSave, (Sprite)null, 0, false).GetComponentsInChildren<TeamColor>();
+            for (int index = 0; index < componentsInChildren.Length; ++index)
+            {
+                componentsInChildren[index].redMaterial = material1;
+                componentsInChildren[index].blueMaterial = material1;
+            }
+            unitBlueprint1.UnitBase = gameObject3;
+            unitBlueprint1.health = 2000f;
+            unitBlueprint1.forceCost = 10000U;
+            unitBlueprint1.LeftWeapon = gameObject2;
+            unitBlueprint1.RightWeapon = gameObject2;
+            承太郎(unitBlueprint1);
+            unitBlueprint2.health = 8000f;
+            unitBlueprint2.LeftWeapon = gameObject1;
+            unitBlueprint2.RightWeapon = gameObject1;
+            unitBlueprint2.movementSpeedMuiltiplier *= 2.5f;
+            unitBlueprint2.UnitBase = SLMA.UPool.MyPool.GetObject("白金之星");
+            GameObject @object = SLMA.UPool.MyPool.AddObject("白金连打", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 9678925, true);
+            @object.AddComponent<白金1>().spawn = JOJO包.LoadAsset<GameObject>("拳头");
+            UnityEngine.Object.Destroy((UnityEngine.Object)@object.GetComponentInChildren<DodgeMove>());
+            @object.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("欧拉");
+            @object.GetComponent<AudioSource>().playOnAwake = false;
+            GameObject gameObject4 = SLMA.UPool.MyPool.AddObject("白金时停", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 76586378, true);
+            gameObject4.AddComponent<白金2>().时间 = 6f;
+            UnityEngine.Object.Destroy((UnityEngine.Object)gameObject4.GetComponentInChildren<DodgeMove>());
+            gameObject4.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("承太郎时停");
+            gameObject4.GetComponent<AudioSource>().playOnAwake = false;
+            GameObject gameObject5 = SLMA.UPool.MyPool.AddObject("白金格挡", (GameObject)SLMALoader.SDic["moves"]["BlockAlways"], true, HideFlags.DontSave, (Sprite)null, 6556, false);
+            gameObject5.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
+            gameObject5.GetComponentInChildren<BlockMove>().blockAngle = 360f;
+            gameObject5.GetComponentInChildren<BlockMove>().sliceEffect = JOJO包.LoadAsset<GameObject>("拳头");
+            gameObject5.GetComponentInChildren<BlockMove>().destoryProjectile = true;
+            gameObject5.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
+            foreach (EventCondition condition in gameObject4.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
+            {
+                if (condition.conditionType == EventCondition.ConditionType.Counter)
+                {
+                    condition.value = 26f;
+                    condition.counter = 26f;
+                }
+            }
+            unitBlueprint2.objectsToSpawnAsChildren = new GameObject[3]
+                               {
+         @object,
+         gameObject4,
+         gameObject5
+                               };
+            白金(unitBlueprint2);
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using ItemTool;
+using Landfall.Modding;
+using Landfall.TABS;
+using Logic;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using static Pathfinding.FunnelModifier2D;
+using static SLMA.SLMA;
+using Object = UnityEngine.Object;
+
+public class 白金2 : Move
+{
+    public float 时间;
+
+    public override void DoMove(Rigidbody enemyWeapon, Rigidbody enemyTorso, DataHandler targetData)
+    {
+        GetComponentInChildren<AudioSource>().Play();
+        StartCoroutine_Auto(Call());
+    }
+    private IEnumerator Call()
+    {
+        foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
+        {
+            if (!transform.root.GetComponent<Unit>().data.allRigs.AllRigs.Contains(ts) &&
+                !transform.root.GetComponentsInChildren<Rigidbody>().Contains(ts))
+            {
+                ts.isKinematic = true;
+            }
+        }
+
+        yield return new WaitForSeconds(6.0f);
+
+        foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
+        {
+            if (!transform.root.GetComponent<Unit>().data.allRigs.AllRigs.Contains(ts) &&
+                !transform.root.GetComponentsInChildren<Rigidbody>().Contains(ts))
+            {
+                ts.isKinematic = false;
+            }
+        }
+    }
+    public void Start()
+    {
+        foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
+            ts.isKinematic = false;
+    }
+}
+public class 前进 : MonoBehaviour
+{
+    private Vector3 vector3;
+    public Unit componentInChildren;
+    public void Start()
+    {
+        vector3 = this.transform.position;
+
+        StartCoroutine_Auto(call());
+    }
+    public void Update()
+    {
+        if (!componentInChildren || !componentInChildren.data.targetData)
+        {
+            UnityEngine.Object.Destroy(gameObject);
+            return;
+        }
+        transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(componentInChildren.data.targetData.mainRig.position - transform.position), 360 * Time.deltaTime);
+        transform.position = Vector3.MoveTowards(transform.position, componentInChildren.data.targetData.mainRig.position, 0.15f);
+    }
+    private IEnumerator call()
+    {
+        yield return new WaitForSeconds(1.55f);
+
+        var effect = new GameObject();
+        if (componentInChildren.transform.root.GetComponent<Unit>().unitBlueprint.Entity.Name == "Jan Pierre Polnareff")
+        {
+            effect = Instantiate(SLMALoader.SDic["explosions"]["E_ExplosionChicken"] as GameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
+            effect.GetComponentInChildren<Explosion>().force *= 0.01f;
+        }
+        else
+            effect = Instantiate(SLMA.SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
+        effect.SetActive(true);
+        var teamHolder = GameObjectExtensions.FetchComponent<TeamHolder>(effect);
+        if (teamHolder && componentInChildren)
+        {
+            teamHolder.team = componentInChildren.Team;
+            teamHolder.spawner = componentInChildren.gameObject;
+        }
+
+        Destroy(gameObject);
+    }
+}

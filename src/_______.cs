@@ -1,0 +1,19 @@
+using ItemTool;
+using Landfall.Modding;
+using Landfall.TABS;
+using Logic;
+using System;
+using UnityEngine;
+using static Pathfinding.FunnelModifier2D;
+using static SLMA.SLMA;
+using Object = UnityEngine.Object;
+
+public class 绿宝石水花召唤 : Move
+{
+    public GameObject spawn;
+    public override void DoMove(Rigidbody enemyWeapon, Rigidbody enemyTorso, DataHandler targetData)
+    {
+        if (enemyTorso)
+            Instantiate(spawn, enemyTorso.position.AddV3(), enemyTorso.rotation, new GameObject().transform).AddComponent<绿宝石水花>();
+    }
+}
