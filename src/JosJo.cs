@@ -3,7 +3,6 @@ using Landfall.TABS;
 using SLMA.UPool;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.AI;
 
 namespace JOJO
 {
@@ -147,13 +146,13 @@ namespace JOJO
                 #region 红蓝手
                 Debug.LogWarning(替身使者A.transform.GetChild(3));
                 替身使者A.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().blueMat =
-                    Init.JOJO包.LoadAsset<Material>("扣子");
+                    JOJO.Init.JOJO包.LoadAsset<Material>("扣子");
                 替身使者A.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().redMat =
-                Init.JOJO包.LoadAsset<Material>("扣子");
+                JOJO.Init.JOJO包.LoadAsset<Material>("扣子");
                 替身使者A.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().blueMat =
-                Init.JOJO包.LoadAsset<Material>("扣子");
+                JOJO.Init.JOJO包.LoadAsset<Material>("扣子");
                 替身使者A.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().redMat =
-                Init.JOJO包.LoadAsset<Material>("扣子");
+                JOJO.Init.JOJO包.LoadAsset<Material>("扣子");
                 #endregion
                 替身A.UnitBase = 替身使者A;
                 替身A.forceCost = 99999;

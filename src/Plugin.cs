@@ -4,28 +4,16 @@ using System.Reflection;
 using System.Linq;
 using System.Collections.Generic;
 using System.Collections;
-using BepInEx.Logging;
-using SLMAcore;
 using Landfall.TABS;
-using Landfall.TABS.GameMode;
 using Landfall.TABS.AI.Components.Modifiers;
 using UnityEngine;
-using UnityEngine.Experimental.Rendering;
-using UnityEngine.Scripting;
 using UnityEngine.SceneManagement;
-using Landfall.TABS.GameMode.Interactables;
-using Landfall.TABS.GameMode.Round;
-using Landfall.TABS.UnityEx;
-using UnityEngine.UI;
-using Landfall.TABS.UI;
 using Landfall.TABS.AI;
 using BepInEx;
-using Steamworks;
-using Landfall.TABS.AI.Objectives.Modifier;
 
 namespace JOJO
 {
-    using Init;
+    using static Init;
     [BepInPlugin("JOJO", "JOJO", "1.0.0")]
     public partial class STARTING : BaseUnityPlugin
     {

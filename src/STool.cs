@@ -1,8 +1,5 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
 using Landfall.TABS.AI.Components;
-using Logic;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

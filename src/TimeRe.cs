@@ -1,7 +1,4 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
-using Logic;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,12 +1,7 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
-using Logic;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using static Pathfinding.FunnelModifier2D;
-using static SLMA.SLMA;
 using Object = UnityEngine.Object;
 
 public class 虫箭 : ProjectileHitAddEffect
@@ -25,7 +20,7 @@ public class 虫箭 : ProjectileHitAddEffect
                 foreach(var ss in deb.materials)
                     ss.color = new Color(0, 0, 0);
             }
-            Instantiate(SLMA.SLMA.UPool.MyPool.GetObject("白金效果").gameObject, this.transform.position, transform.rotation, new GameObject("sdfdf").transform).SetActive(true);
+            Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, this.transform.position, transform.rotation, new GameObject("sdfdf").transform).SetActive(true);
             var target = hit.transform.root.gameObject;
             target.GetComponent<Unit>().AddAttackSpeed(10);
             target.GetComponent<Unit>().level = 99999999;

@@ -1,14 +1,9 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
-using Logic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using static Pathfinding.FunnelModifier2D;
-using static SLMA.SLMA;
 using Object = UnityEngine.Object;
 
 public class 白金2 : Move
@@ -31,7 +26,7 @@ public class 白金2 : Move
             }
         }
 
-        yield return new WaitForSeconds(6.0f);
+        yield return new WaitForSeconds(时间);
 
         foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
         {
@@ -79,7 +74,7 @@ public class 前进 : MonoBehaviour
             effect.GetComponentInChildren<Explosion>().force *= 0.01f;
         }
         else
-            effect = Instantiate(SLMA.SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
+            effect = Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
         effect.SetActive(true);
         var teamHolder = GameObjectExtensions.FetchComponent<TeamHolder>(effect);
         if (teamHolder && componentInChildren)

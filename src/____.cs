@@ -1,20 +1,16 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
-using Logic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using static Pathfinding.FunnelModifier2D;
-using static SLMA.SLMA;
 using Object = UnityEngine.Object;
+namespace JOJO;
 
 public class 银色战车:MonoBehaviour
 {
     private void Start()
     {
-
+        StartCoroutine(Call());
     }
 
     private IEnumerator Call()
@@ -24,7 +20,8 @@ public class 银色战车:MonoBehaviour
         {
             Material[] mat = renderer.materials;
             for (int i = 0; i < mat.Length; i++)
-                renderer.materials[i] = JOJO.Init.JOJO包.LoadAsset<Material>("银色战车");
+                mat[i] = JOJO.Init.JOJO包.LoadAsset<Material>("银色战车");
+            renderer.materials = mat;
         }
     }
 }

@@ -1,11 +1,6 @@
-using ItemTool;
-using Landfall.Modding;
 using Landfall.TABS;
-using Logic;
 using System;
 using UnityEngine;
-using static Pathfinding.FunnelModifier2D;
-using static SLMA.SLMA;
 using Object = UnityEngine.Object;
 
 public class 绿宝石水花 : MonoBehaviour

@@ -1,17 +1,13 @@
 using BepInEx;
 using Landfall.TABS;
-using Landfall.TABS.GameMap;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SLMA;
 using Landfall.TABS.AI.Components.Modifiers;
-using SLMA.Loaders;
-using SLMA.UPool;
-using SLMA.Items;
+using UPool = SLMA.UPool;
 using System.Runtime.CompilerServices;
-using JOJO.Init;
-using static UnityEngine.ParticleSystem.PlaybackState;
+using static JOJO.Init;
 
 namespace JOJO
 {

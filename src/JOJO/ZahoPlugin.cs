@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BepInEx;
 using UnityEngine;
-using UnityEngine.UI;
 using Landfall.TABS;
 using UnityEngine;
 using Landfall.TABS.AI.Components;
@@ -13,8 +12,7 @@ using SLMA;
 
 namespace JOJO
 {
-    [BepInPlugin("JOJO", "JOJO", "1.0.0")]
-    public class STARTING : BaseUnityPlugin
+    public partial class STARTING : BaseUnityPlugin
     {
         public void theworld()
         {
@@ -64,7 +62,7 @@ namespace JOJO
 
             go3.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
             go3.GetComponentInChildren<BlockMove>().blockAngle = 360;
-            go3.GetComponentInChildren<BlockMove>().sliceEffect = Init.JOJO包.LoadAsset<GameObject>("dio拳头");
+            go3.GetComponentInChildren<BlockMove>().sliceEffect = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
             go3.GetComponentInChildren<BlockMove>().destoryProjectile = true;
             go3.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
 

@@ -1,7 +1,6 @@
 using BepInEx;
 using Landfall.TABS;
 using Landfall.TABS.UnitEditor;
-using SLMAcore;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -140,7 +139,7 @@ public static class STool
     /// <summary>
     /// 对V3的每个数值进行加法
     /// </summary>
-    public static UnityEngine.Vector3 AddV3(UnityEngine.Vector3 vector3,float x,float y,float z)
+    public static UnityEngine.Vector3 AddV3(this UnityEngine.Vector3 vector3,float x = 0,float y = 0,float z = 0)
     {
         return new Vector3(vector3.x + x,vector3.y + y, vector3.z + z);
     }

@@ -1,0 +1,10 @@
+namespace JOJO
+{
+    public static class START
+    {
+        public static void UnitGlad()
+        {
+            new Init();
+        }
+    }
+}
