@@ -298,14 +298,13 @@ namespace UnityEngine
                 map[original] = copy;
                 CopyFields(original, copy, map);
                 copy.name = original.name + "(Clone)";
-                copy.hideFlags = original.hideFlags;
                 return copy;
             }
             var root = original as GameObject ?? ((Component)original).gameObject;
             var pairs = new List<(GameObject from, GameObject to)>();
             foreach (var g in root.Descendants())
             {
-                var to = new GameObject(g == root ? g.name + "(Clone)" : g.name) { active = g.active, hideFlags = g.hideFlags };
+                var to = new GameObject(g == root ? g.name + "(Clone)" : g.name) { active = g.active };
                 map[g] = to;
                 map[g.transform] = to.transform;
                 pairs.Add((g, to));

@@ -12,11 +12,11 @@ namespace UnityEngine.SceneManagement
         public string name { get; internal set; }
         internal int handle;
         public bool IsValid() => handle != 0;
-        public bool isLoaded => IsValid() && handle == SceneManager.GetActiveScene().handle;
         public GameObject[] GetRootGameObjects()
         {
             int h = handle;
-            return Object.all.OfType<GameObject>().Where(g => !g.destroyed && g.ownerScene.handle == h && g.transform.parent == null).ToArray();
+            return Object.all.OfType<GameObject>().Where(g => !g.destroyed && g.ownerScene.handle == h && g.transform.parent == null
+                && (g.hideFlags & HideFlags.DontSave) == 0).ToArray();
         }
     }
 
@@ -32,7 +32,7 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => active;
 
-        /// <summary>Unloads the scene's objects, but those marked DontSave; builds the new scene and tells sceneLoaded.</summary>
+        /// <summary>Unloads the scene's objects (those marked DontSave are in no scene); builds the new scene and tells sceneLoaded.</summary>
         public static void LoadScene(string sceneName)
         {
             if (!scenesInBuild.TryGetValue(sceneName, out var build))
@@ -40,8 +40,7 @@ namespace UnityEngine.SceneManagement
                 Debug.LogError($"Scene '{sceneName}' couldn't be loaded because it has not been added to the build settings.");
                 return;
             }
-            foreach (var root in active.IsValid() ? active.GetRootGameObjects() : new GameObject[0])
-                if ((root.hideFlags & HideFlags.DontSave) == 0) root.DestroyNow();
+            foreach (var root in active.IsValid() ? active.GetRootGameObjects() : new GameObject[0]) root.DestroyNow();
             active = new Scene { name = sceneName, handle = ++loads };
             build();
             sceneLoaded?.Invoke(active, LoadSceneMode.Single);
