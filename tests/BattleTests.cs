@@ -84,14 +84,21 @@ public class StandTests : GameTest
 
 public class MoveTests : GameTest
 {
+    /// <summary>The user's stand rushes an enemy six metres away; gives the enemy.</summary>
+    static Unit Rush(Unit user)
+    {
+        var enemy = Dummy(Team.Blue, 6);
+        Engine.Run(0.1f);
+        StandOf(user).GetComponentInChildren<白金1>().DoMove(null, enemy.data.mainRig, enemy.data);
+        return enemy;
+    }
+
     [Fact]
     public void ARushSendsAHundredFistsThatExplodeOnTheStandsTeam()
     {
         var user = Spawn("Jojotaro", Team.Red, 0);
-        var enemy = Dummy(Team.Blue, 6);
-        Engine.Run(0.1f);
+        Rush(user);
         var stand = StandOf(user);
-        stand.GetComponentInChildren<白金1>().DoMove(null, enemy.data.mainRig, enemy.data);
         var fists = InScene<前进>();
         Assert.Equal(100, fists.Length);
         Assert.All(fists, f => Assert.Same(stand, f.componentInChildren));
@@ -105,10 +112,7 @@ public class MoveTests : GameTest
     [Fact]
     public void PolnareffsRushEndsInWeakChickenExplosions()
     {
-        var user = Spawn("Jan Pierre Polnareff", Team.Red, 0);
-        var enemy = Dummy(Team.Blue, 6);
-        Engine.Run(0.1f);
-        StandOf(user).GetComponentInChildren<白金1>().DoMove(null, enemy.data.mainRig, enemy.data);
+        Rush(Spawn("Jan Pierre Polnareff", Team.Red, 0));
         Engine.Run(1.6f);
         var blasts = InScene<Explosion>().Where(e => e.name == "E_ExplosionChicken(Clone)").ToArray();
         Assert.Equal(100, blasts.Length);
@@ -118,10 +122,7 @@ public class MoveTests : GameTest
     [Fact]
     public void FistsWhoseTargetIsGoneAreDestroyed()
     {
-        var user = Spawn("Jojotaro", Team.Red, 0);
-        var enemy = Dummy(Team.Blue, 6);
-        Engine.Run(0.1f);
-        StandOf(user).GetComponentInChildren<白金1>().DoMove(null, enemy.data.mainRig, enemy.data);
+        var enemy = Rush(Spawn("Jojotaro", Team.Red, 0));
         enemy.data.healthHandler.Die();
         Engine.Step();
         Engine.Step();

@@ -74,7 +74,6 @@ namespace Landfall.TABS
     public class HitData
     {
         public Transform transform;
-        public Vector3 point;
     }
 
     public abstract class ProjectileHitAddEffect : MonoBehaviour
@@ -115,7 +114,7 @@ namespace Landfall.TABS
             var collision = GetComponent<CollisionWeapon>();
             unit.data.healthHandler.TakeDamage(damage + (collision ? collision.damage : 0));
             foreach (var effect in GetComponentsInChildren<ProjectileHitAddEffect>())
-                effect.DoEffect(new HitData { transform = rig.transform, point = rig.position });
+                effect.DoEffect(new HitData { transform = rig.transform });
             foreach (var explosion in GetComponentsInChildren<Explosion>())
             {
                 explosion.transform.SetParent(null);

@@ -110,9 +110,9 @@ namespace Landfall.TABS
     }
 
     /// <summary>The body every unit base shares: its parts, in the order the game's code and mods rely on.</summary>
-    public static class Humanoid
+    static class Humanoid
     {
-        public const int Torso = 0, Head = 1, LeftArm = 2, RightArm = 3, LeftLeg = 4, RightLeg = 5;
+        internal const int Torso = 0, LeftArm = 2, RightArm = 3;
         static readonly (string name, Vector3 at)[] parts =
         {
             ("Torso", new Vector3(0, 1.2f, 0)), ("Head", new Vector3(0, 1.8f, 0)), ("LeftArm", new Vector3(-0.4f, 1.2f, 0)),

@@ -35,8 +35,6 @@ namespace UnityEngine
         public override string ToString() => $"{name} ({GetType().FullName})";
 
         public static T Instantiate<T>(T original) where T : Object => (T)Cloner.Clone(original, null);
-        public static Object Instantiate(Object original) => Cloner.Clone(original, null);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
         public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
             => (T)Cloner.Clone(original, copy => copy.transform.SetParent(parent, worldPositionStays));
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
@@ -56,8 +54,6 @@ namespace UnityEngine
         }
 
         internal virtual void DestroyNow() => destroyed = true;
-
-        public static T[] FindObjectsOfType<T>() where T : Object => Resources.FindObjectsOfTypeAll<T>();
     }
 
     public class ScriptableObject : Object
@@ -115,7 +111,6 @@ namespace UnityEngine
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
         public T[] GetComponentsInChildren<T>() => Descendants().SelectMany(g => g.components.OfType<T>()).ToArray();
-        public T GetComponentInParent<T>() => transform.GetComponentInParent<T>();
 
         /// <summary>This object and all below it, depth first.</summary>
         internal IEnumerable<GameObject> Descendants()
@@ -169,7 +164,6 @@ namespace UnityEngine
     {
         [NonSerialized] bool isEnabled = true;
         public bool enabled { get => isEnabled; set => isEnabled = value; }
-        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     public class YieldInstruction { }
@@ -251,7 +245,6 @@ namespace UnityEngine
         public static void Step()
         {
             Time.time += Time.deltaTime;
-            Time.frameCount++;
             var behaviours = Object.all.OfType<MonoBehaviour>().ToArray();
             foreach (var b in behaviours)
                 if (Runs(b) && b.awoken && !b.started)

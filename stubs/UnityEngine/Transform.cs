@@ -12,7 +12,7 @@ namespace UnityEngine
         [NonSerialized] public Quaternion localRotation = Quaternion.identity;
         [NonSerialized] public Vector3 localScale = Vector3.one;
 
-        public Transform parent { get => parentTransform; set => SetParent(value); }
+        public Transform parent => parentTransform;
         public Transform root => parentTransform == null ? this : parentTransform.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
