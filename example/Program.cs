@@ -9,7 +9,7 @@ using Landfall.TABS.UnitEditor;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 TABSGame.Boot();
 var lists = new[] { "UnitBases", "Weapons", "Projectiles", "CombatMoves", "CharacterProps" }
     .ToDictionary(n => n, n => (List<GameObject>)typeof(LandfallUnitDatabase).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LandfallUnitDatabase.GetDatabase()));
@@ -41,8 +41,9 @@ switch (args.FirstOrDefault())
         break;
 
     case "battle":
-        var red = (UnitBlueprint)SLMATool.SLMADic[args[1]];
-        var blue = (UnitBlueprint)SLMATool.SLMADic[args[2]];
+        UnitBlueprint Blueprint(string name) => (UnitBlueprint)(SLMATool.SLMADic.TryGetValue(name, out var b) ? b : SLMALoader.SDic["blueprints"][name]);
+        var red = Blueprint(args[1]);
+        var blue = Blueprint(args[2]);
         float seconds = args.Length > 3 ? float.Parse(args[3]) : 10, distance = args.Length > 4 ? float.Parse(args[4]) : 10;
         red.Spawn(new Vector3(-distance / 2, 0, 0), Quaternion.identity, Team.Red);
         blue.Spawn(new Vector3(distance / 2, 0, 0), Quaternion.identity, Team.Blue);

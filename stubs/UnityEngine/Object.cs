@@ -219,7 +219,14 @@ namespace UnityEngine
                 messages[(type, message)] = method;
             }
             if (method == null) return;
-            if (method.Invoke(b, null) is IEnumerator routine) b.StartCoroutine(routine);
+            try
+            {
+                if (method.Invoke(b, null) is IEnumerator routine) b.StartCoroutine(routine);
+            }
+            catch (TargetInvocationException e)
+            {
+                Debug.LogError(e.InnerException); // as Unity does: the script's exception is logged and the frame goes on
+            }
         }
 
         internal static void Awake(Component c)
