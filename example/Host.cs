@@ -23,6 +23,10 @@ public static class Host
         return manager;
     }
 
+    /// <summary>A unit by name: one the mod made, else one of the game's blueprints.</summary>
+    public static UnitBlueprint Blueprint(string name)
+        => (UnitBlueprint)(SLMATool.SLMADic.TryGetValue(name, out var b) ? b : SLMALoader.SDic["blueprints"][name]);
+
     /// <summary>The units in play, stands included, as spawned by blueprints.</summary>
     public static Unit[] Units() => Resources.FindObjectsOfTypeAll<Unit>().Where(u => u.unitBlueprint && u.gameObject.activeInHierarchy).ToArray();
 

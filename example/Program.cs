@@ -41,9 +41,8 @@ switch (args.FirstOrDefault())
         break;
 
     case "battle":
-        UnitBlueprint Blueprint(string name) => (UnitBlueprint)(SLMATool.SLMADic.TryGetValue(name, out var b) ? b : SLMALoader.SDic["blueprints"][name]);
-        var red = Blueprint(args[1]);
-        var blue = Blueprint(args[2]);
+        var red = Host.Blueprint(args[1]);
+        var blue = Host.Blueprint(args[2]);
         float seconds = args.Length > 3 ? float.Parse(args[3]) : 10, distance = args.Length > 4 ? float.Parse(args[4]) : 10;
         red.Spawn(new Vector3(-distance / 2, 0, 0), Quaternion.identity, Team.Red);
         blue.Spawn(new Vector3(distance / 2, 0, 0), Quaternion.identity, Team.Blue);

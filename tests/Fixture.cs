@@ -20,10 +20,8 @@ public abstract class GameTest : IDisposable
         Engine.Step();
     }
 
-    protected static UnitBlueprint Blueprint(string name) => (UnitBlueprint)(SLMATool.SLMADic.TryGetValue(name, out var b) ? b : SLMALoader.SDic["blueprints"][name]);
-
     protected static Unit Spawn(string name, Team team, float x)
-        => Blueprint(name).Spawn(new Vector3(x, 0, 0), Quaternion.identity, team)[0].GetComponent<Unit>();
+        => Host.Blueprint(name).Spawn(new Vector3(x, 0, 0), Quaternion.identity, team)[0].GetComponent<Unit>();
 
     /// <summary>A unit that won't die in the test: a tribal clubber with a great deal of health.</summary>
     protected static Unit Dummy(Team team, float x)

@@ -65,7 +65,7 @@ public class LoadTests : GameTest
         Assert.Same((object)loose, SLMATool.SLMADic["Loose unit"]);
         Assert.Equal(units, ((Faction)SLMATool.SLMADic["JOJO"]).Units.Length);
         var archer = (UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_MEDIEVAL_ARCHER"];
-        var shooter = Blueprint("虫箭shooter");
+        var shooter = Host.Blueprint("虫箭shooter");
         Assert.Same(archer.UnitBase, shooter.UnitBase);
         Assert.Same(MyPool.GetObject("虫箭"), shooter.RightWeapon.GetComponent<RangeWeapon>().ObjectToSpawn);
         Assert.NotNull(archer.RightWeapon.GetComponent<RangeWeapon>().ObjectToSpawn);
