@@ -54,12 +54,11 @@ namespace Landfall.TABS
 
                 Get<Material>("TeamRed").color = new Color(0.8f, 0.1f, 0.1f);
                 Get<Material>("TeamBlue").color = new Color(0.1f, 0.2f, 0.8f);
-                foreach (var renderer in bundle.LoadAllAssets<GameObject>().SelectMany(g => g.GetComponentsInChildren<Renderer>()))
-                    renderer.sharedMaterials = new[] { Get<Material>("Default") };
-                foreach (var teamColor in bundle.LoadAllAssets<GameObject>().SelectMany(g => g.GetComponentsInChildren<TeamColor>()))
+                foreach (var asset in bundle.LoadAllAssets<GameObject>())
                 {
-                    teamColor.redMaterial = Get<Material>("TeamRed");
-                    teamColor.blueMaterial = Get<Material>("TeamBlue");
+                    foreach (var renderer in asset.GetComponentsInChildren<Renderer>()) renderer.sharedMaterials = new[] { Get<Material>("Default") };
+                    foreach (var teamColor in asset.GetComponentsInChildren<TeamColor>())
+                        (teamColor.redMaterial, teamColor.blueMaterial) = (Get<Material>("TeamRed"), Get<Material>("TeamBlue"));
                 }
 
                 void Melee(string name, float damage, float range, float cooldown)
