@@ -20,7 +20,8 @@ public class TimeRe : Move
             var andy = Resources.FindObjectsOfTypeAll<UnityEngine.Rigidbody>();
             for (var kkkk = 0; kkkk < andy.Length; kkkk++)
             {
-                if (!GetComponentInParent<Unit>().data.allRigs.AllRigs.Contains(andy[kkkk]) && 
+                if (andy[kkkk].gameObject.activeInHierarchy && andy[kkkk].gameObject.scene.IsValid() &&
+                    !GetComponentInParent<Unit>().data.allRigs.AllRigs.Contains(andy[kkkk]) && 
                     !andy[kkkk].gameObject.GetComponentInChildren<TimeReBei>() && 
                     !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.allRigs.AllRigs.Contains(andy[kkkk])&&
                     !GetComponentInParent<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(andy[kkkk]) &&

@@ -9,8 +9,8 @@ public class 虫箭 : ProjectileHitAddEffect
     private List<Tuple<Material, Color>> tuplist;
     public override bool DoEffect(HitData hit)
     {
-        if (hit.transform.root.GetComponent<Unit>().transform.root.GetComponent<Unit>() .GetComponentInChildren<替身使者>()|| 
-            hit.transform.root.GetComponent<Unit>().transform.root.GetComponent<Unit>().GetComponentInChildren<远程替身使者>()|| 
+        if (hit.transform.root.GetComponent<Unit>()?.transform.root.GetComponent<Unit>() .GetComponentInChildren<替身使者>()|| 
+            hit.transform.root.GetComponent<Unit>()?.transform.root.GetComponent<Unit>().GetComponentInChildren<远程替身使者>()|| 
             hit.transform.root.GetComponent<替身使者>()|| 
             hit.transform.root.GetComponent<远程替身使者>())
         {
@@ -20,7 +20,7 @@ public class 虫箭 : ProjectileHitAddEffect
                 foreach(var ss in deb.materials)
                     ss.color = new Color(0, 0, 0);
             }
-            Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, this.transform.position, transform.rotation, new GameObject("sdfdf").transform).SetActive(true);
+            Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, this.transform.position, transform.rotation).SetActive(true);
             var target = hit.transform.root.gameObject;
             target.GetComponent<Unit>().AddAttackSpeed(10);
             target.GetComponent<Unit>().level = 99999999;

@@ -17,6 +17,7 @@ public class 白金2 : Move
     }
     private IEnumerator Call()
     {
+        var 原本静止 = Resources.FindObjectsOfTypeAll<Rigidbody>().Where(ts => ts.isKinematic).ToList();
         foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
         {
             if (!transform.root.GetComponent<Unit>().data.allRigs.AllRigs.Contains(ts) &&
@@ -31,7 +32,7 @@ public class 白金2 : Move
         foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
         {
             if (!transform.root.GetComponent<Unit>().data.allRigs.AllRigs.Contains(ts) &&
-                !transform.root.GetComponentsInChildren<Rigidbody>().Contains(ts))
+                !transform.root.GetComponentsInChildren<Rigidbody>().Contains(ts) && !原本静止.Contains(ts))
             {
                 ts.isKinematic = false;
             }
@@ -67,14 +68,14 @@ public class 前进 : MonoBehaviour
     {
         yield return new WaitForSeconds(1.55f);
 
-        var effect = new GameObject();
+        GameObject effect;
         if (componentInChildren.transform.root.GetComponent<Unit>().unitBlueprint.Entity.Name == "Jan Pierre Polnareff")
         {
-            effect = Instantiate(SLMALoader.SDic["explosions"]["E_ExplosionChicken"] as GameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
+            effect = Instantiate(SLMALoader.SDic["explosions"]["E_ExplosionChicken"] as GameObject, transform.position, transform.rotation);
             effect.GetComponentInChildren<Explosion>().force *= 0.01f;
         }
         else
-            effect = Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation, new GameObject("sdfdf").transform);
+            effect = Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation);
         effect.SetActive(true);
         var teamHolder = GameObjectExtensions.FetchComponent<TeamHolder>(effect);
         if (teamHolder && componentInChildren)

@@ -34,11 +34,12 @@ public class 远程替身使者 : MonoBehaviour
             GetComponent<Unit>().data.health = 0;
             gameObject.GetComponent<Unit>().data.health = 0;
             Destroy(gameObject);
+            enabled = false;
             return;
         }
         else if (GetComponent<Unit>().data.targetData && Vector3.Distance(GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 射程)
         {
-            if (gameObject.GetComponent<Unit>().data.targetData && Vector3.Distance(GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
+            if (gameObject.GetComponent<Unit>().data.targetData && Vector3.Distance(gameObject.GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
             {
                 状态现状 = 状态.战斗;
             }
@@ -79,7 +80,7 @@ public class 远程替身使者 : MonoBehaviour
                 rigidbodies2[s].transform.position = rigidbodies[s].transform.position.AddV3(-.6f, .3f, 0);
                 rigidbodies2[s].transform.rotation = rigidbodies[s].transform.rotation;
                 rigidbodies2[s].transform.localScale = rigidbodies[s].transform.localScale;
-                rigidbodies2[s].velocity = rigidbodies[s].velocity.AddV3(-.6f, .3f, 0);
+                rigidbodies2[s].velocity = rigidbodies[s].velocity;
             }
         }
         else
@@ -91,7 +92,7 @@ public class 远程替身使者 : MonoBehaviour
                 rigidbodies2[s].transform.position = rigidbodies[s].transform.position.AddV3(.6f, .3f, 0);
                 rigidbodies2[s].transform.rotation = rigidbodies[s].transform.rotation;
                 rigidbodies2[s].transform.localScale = rigidbodies[s].transform.localScale;
-                rigidbodies2[s].velocity = rigidbodies[s].velocity.AddV3(.6f, .3f, 0);
+                rigidbodies2[s].velocity = rigidbodies[s].velocity;
             }
         }
     }

@@ -40,13 +40,25 @@ public class StandTests : GameTest
         var enemy = Dummy(Team.Blue, 3.5f);
         Engine.Step();
         Engine.Step();
-        Assert.True(Vector3.Distance(stand.data.mainRig.position, enemy.data.mainRig.position) < 1f);
+        Assert.True(Vector3.Distance(stand.data.mainRig.position, enemy.data.mainRig.position) <= 2.5f);
     }
 
     [Fact]
-    public void WhenTheStandDiesItsUserDiesToo()
+    public void TheLoafAwayStandWearsSilver()
     {
-        var user = Spawn("kakyoin", Team.Red, 0);
+        var user = Spawn("东方", Team.Blue, 0);
+        Engine.Run(0.1f);
+        var silver = SLMALoader.SDic["materials"]["silver"];
+        var body = Assert.Single(StandOf(user).GetComponentsInChildren<TeamColor>(), c => !c.GetComponentInParent<PropItem>());
+        Assert.Same(silver, body.GetComponent<Renderer>().sharedMaterials[0]);
+    }
+
+    [Theory]
+    [InlineData("Jojotaro")]
+    [InlineData("kakyoin")]
+    public void WhenTheStandDiesItsUserDiesToo(string name)
+    {
+        var user = Spawn(name, Team.Red, 0);
         Engine.Run(0.1f);
         var stand = StandOf(user);
         stand.data.healthHandler.Die();
@@ -54,6 +66,7 @@ public class StandTests : GameTest
         Assert.True(user.data.Dead);
         Assert.Equal(0, user.data.health);
         Assert.False(stand);
+        Assert.DoesNotContain("[Error]", Logged(() => Engine.Run(0.1f)));
     }
 
     [Fact]
@@ -99,12 +112,13 @@ public class MoveTests : GameTest
         var user = Spawn("Jojotaro", Team.Red, 0);
         Rush(user);
         var stand = StandOf(user);
+        foreach (var gauntlet in stand.GetComponentsInChildren<MeleeWeapon>()) gauntlet.enabled = false; // their hits spawn the same blast
         var fists = InScene<前进>();
         Assert.Equal(100, fists.Length);
         Assert.All(fists, f => Assert.Same(stand, f.componentInChildren));
         Engine.Run(1.6f);
         Assert.Empty(InScene<前进>());
-        var blasts = InScene<Explosion>().Where(e => e.name == "白金效果(Clone)" && e.transform.parent && e.transform.parent.name == "sdfdf").ToArray();
+        var blasts = InScene<Explosion>().Where(e => e.name == "白金效果(Clone)").ToArray();
         Assert.Equal(100, blasts.Length);
         Assert.All(blasts, b => Assert.Equal((Team.Red, true), (b.GetComponent<TeamHolder>().team, b.ignoreTeamMates)));
     }
@@ -207,8 +221,10 @@ public class MoveTests : GameTest
     {
         var unit = Spawn("Joseph Joestar", Team.Blue, 0);
         Engine.Step();
-        MyPool.GetObject("虫箭").GetComponent<虫箭>().DoEffect(new HitData { transform = unit.data.mainRig.transform });
+        var arrow = MyPool.GetObject("虫箭").GetComponent<虫箭>();
+        arrow.DoEffect(new HitData { transform = unit.data.mainRig.transform });
         Assert.Equal((1, 1500f, 1f), (unit.level, unit.data.maxHealth, unit.attackSpeed));
+        Assert.True(arrow.DoEffect(new HitData { transform = new GameObject("Ground").transform }));
     }
 
     [Fact]

@@ -38,6 +38,17 @@ public abstract class GameTest : IDisposable
     protected static T[] InScene<T>() where T : Component
         => Resources.FindObjectsOfTypeAll<T>().Where(c => c.gameObject.activeInHierarchy && c.gameObject.scene.IsValid()).ToArray();
 
+    /// <summary>What the game prints while the frames run.</summary>
+    protected static string Logged(Action frames)
+    {
+        var console = Console.Out;
+        var log = new System.IO.StringWriter();
+        Console.SetOut(log);
+        try { frames(); }
+        finally { Console.SetOut(console); }
+        return log.ToString();
+    }
+
     protected static List<GameObject> DatabaseList(string name)
         => (List<GameObject>)typeof(LandfallUnitDatabase).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LandfallUnitDatabase.GetDatabase());
 }

@@ -108,9 +108,13 @@ namespace UnityEngine
             return c;
         }
 
-        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public T GetComponent<T>() => Alive().components.OfType<T>().FirstOrDefault();
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
-        public T[] GetComponentsInChildren<T>() => Descendants().SelectMany(g => g.components.OfType<T>()).ToArray();
+        public T[] GetComponentsInChildren<T>() => Alive().Descendants().SelectMany(g => g.components.OfType<T>()).ToArray();
+
+        /// <summary>As in Unity, a destroyed object's components can't be had: it throws MissingReferenceException.</summary>
+        GameObject Alive() => !destroyed ? this
+            : throw new MissingReferenceException($"The object of type 'GameObject' ({name}) has been destroyed but you are still trying to access it.");
 
         /// <summary>This object and all below it, depth first.</summary>
         internal IEnumerable<GameObject> Descendants()
@@ -164,6 +168,11 @@ namespace UnityEngine
     {
         [NonSerialized] bool isEnabled = true;
         public bool enabled { get => isEnabled; set => isEnabled = value; }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public class YieldInstruction { }

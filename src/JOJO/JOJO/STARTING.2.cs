@@ -229,6 +229,7 @@ namespace JOJO
                 teamColor.redMaterial = (Material)((Dictionary<string, object>)SLMALoader.SDic["materials"])["silver"];
             }
             UPool.MyPool.GetObject("虚度光阴模型").transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleSystem>().startColor = new Color(0.4f, 0.4f, 0.4f);
+            unitBlueprint.UnitBase = UPool.MyPool.GetObject("虚度光阴模型");
             unitBlueprint.m_props = new GameObject[]
             {
                 (GameObject)SLMALoader.SDic["clothes"]["good_gauntlet_glove001"],

@@ -165,11 +165,12 @@ public class 替身使者 : UnityEngine.MonoBehaviour
             base.GetComponent<Landfall.TABS.Unit>().data.health = 0f;
             this.gameObject.GetComponent<Landfall.TABS.Unit>().data.health = 0f;
             UnityEngine.Object.Destroy(this.gameObject);
+            base.enabled = false;
             return;
         }
         if (base.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= this.射程)
         {
-            if (this.gameObject.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
+            if (this.gameObject.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
             {
                 this.状态现状 = 替身使者.状态.战斗;
             }
@@ -212,7 +213,7 @@ public class 替身使者 : UnityEngine.MonoBehaviour
                     allRigs2[j].transform.position = STool.AddV3(allRigs[j].transform.position, -0.6f, 0.6f, 0f);
                     allRigs2[j].transform.rotation = allRigs[j].transform.rotation;
                     allRigs2[j].transform.localScale = allRigs[j].transform.localScale;
-                    allRigs2[j].velocity = STool.AddV3(allRigs[j].velocity, -0.6f, 0.6f, 0f);
+                    allRigs2[j].velocity = allRigs[j].velocity;
                 }
             }
             else
@@ -224,7 +225,7 @@ public class 替身使者 : UnityEngine.MonoBehaviour
                     allRigs4[k].transform.position = STool.AddV3(allRigs3[k].transform.position, 0.6f, 0.6f, 0f);
                     allRigs4[k].transform.rotation = allRigs3[k].transform.rotation;
                     allRigs4[k].transform.localScale = allRigs3[k].transform.localScale;
-                    allRigs4[k].velocity = STool.AddV3(allRigs3[k].velocity, 0.6f, 0.6f, 0f);
+                    allRigs4[k].velocity = allRigs3[k].velocity;
                 }
             }
         }
@@ -441,10 +442,9 @@ public class 白金1 : Move
         {
             base.GetComponentInChildren<AudioSource>().Play();
         }
-        GameObject 生成点 = new GameObject("ss");
         for (int i = 0; i < 100; i++)
         {
-            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.rotation, 生成点.transform).AddComponent<前进>().componentInChildren = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>();
+            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.rotation).AddComponent<前进>().componentInChildren = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>();
         }
     }
     public GameObject spawn;
