@@ -17,7 +17,7 @@ public class 白金2 : Move
     }
     private IEnumerator Call()
     {
-        var 原本静止 = Resources.FindObjectsOfTypeAll<Rigidbody>().Where(ts => ts.isKinematic).ToList();
+        var 原本静止 = Resources.FindObjectsOfTypeAll<Rigidbody>().Where(ts => ts.isKinematic).ToHashSet();
         foreach (var ts in Resources.FindObjectsOfTypeAll<Rigidbody>())
         {
             if (!transform.root.GetComponent<Unit>().data.allRigs.AllRigs.Contains(ts) &&
