@@ -254,10 +254,9 @@ namespace JOJO
                 }
             };
             var 连刺 = UPool.MyPool.AddObject("银色战车连刺", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 96725, true);
-            var something = new GameObject();
             连刺.AddComponent<白金1>().spawn = JOJO包.LoadAsset<GameObject>("银色刺剑");
             Debug.LogWarning("ad");
-            UnityEngine.Object.Destroy((UnityEngine.Object)连刺.GetComponentInChildren<DodgeMove>());
+            UnityEngine.Object.Destroy(连刺.GetComponentInChildren<DodgeMove>());
             Debug.LogWarning("ad");
 
             STool.RendererColorChanger(UPool.MyPool.AddObject("银色战车冲刺", SLMALoader.SDic["moves"]["Move_Shogun_Slash"], true, HideFlags.DontSave, null, 48, true).GetComponentsInChildren<Renderer>(), new Color(1, 1, 1));
@@ -279,23 +278,23 @@ namespace JOJO
             石头.GetComponentInChildren<CollisionWeapon>().damage *= 2f;
             石头.GetComponentInChildren<Explosion>().ignoreTeamMates = true;
 
-            var huv = SLMA.UPool.MyPool.AddObject("石头发射", SLMALoader.SDic["weapons"]["Throw_Shuriken"], true, HideFlags.DontSave, null, 0, false);
-            huv.GetComponent<RangeWeapon>().ObjectToSpawn = 石头;
-            huv.GetComponent<RangeWeapon>().positionOffset = new Vector3(0, 3, 0);
-            huv.GetComponent<RangeWeapon>().internalCooldown = 1f;
-            huv.GetComponent<RangeWeapon>().internalCounter = 1f;
-            huv.GetComponent<RangeWeapon>().maxRange = 50f;
-            huv.GetComponent<RangeWeapon>().numberOfObjects = 1;
-            huv.GetComponent<RangeWeapon>().force *= 0f;
-            UnityEngine.Object.Destroy((UnityEngine.Object)huv.GetComponentInChildren<ShowProjectile>());
+            var 石头发射 = SLMA.UPool.MyPool.AddObject("石头发射", SLMALoader.SDic["weapons"]["Throw_Shuriken"], true, HideFlags.DontSave, null, 0, false);
+            石头发射.GetComponent<RangeWeapon>().ObjectToSpawn = 石头;
+            石头发射.GetComponent<RangeWeapon>().positionOffset = new Vector3(0, 3, 0);
+            石头发射.GetComponent<RangeWeapon>().internalCooldown = 1f;
+            石头发射.GetComponent<RangeWeapon>().internalCounter = 1f;
+            石头发射.GetComponent<RangeWeapon>().maxRange = 50f;
+            石头发射.GetComponent<RangeWeapon>().numberOfObjects = 1;
+            石头发射.GetComponent<RangeWeapon>().force *= 0f;
+            UnityEngine.Object.Destroy(石头发射.GetComponentInChildren<ShowProjectile>());
 
-            var banana = SLMA.UPool.MyPool.AddObject("岩石风暴", SLMALoader.SDic["moves"]["Move_Sensei_Tornado"], true, HideFlags.DontSave, null, 54785786, true);
-            var mango = banana.GetComponentsInChildren<SpawnObject>();
-            for (int i = 0; i < mango.Length; i++)
+            var 岩石风暴 = SLMA.UPool.MyPool.AddObject("岩石风暴", SLMALoader.SDic["moves"]["Move_Sensei_Tornado"], true, HideFlags.DontSave, null, 54785786, true);
+            var 岩石风暴生成 = 岩石风暴.GetComponentsInChildren<SpawnObject>();
+            for (int i = 0; i < 岩石风暴生成.Length; i++)
             {
-                mango[i].objectToSpawn =
+                岩石风暴生成[i].objectToSpawn =
                     石头;
-                mango[i].numberToSpawn = 5;
+                岩石风暴生成[i].numberToSpawn = 5;
             }
 
             var 岩石格挡 = SLMA.UPool.MyPool.AddObject("石头格挡", (SLMALoader.SDic["moves"]["BlockAlways"]), true, HideFlags.DontSave, null, 967, true);
@@ -306,33 +305,33 @@ namespace JOJO
                 石头);
             岩石格挡.GetComponentInChildren<BlockMove>().destoryProjectile = true;
             var 陨石 = SLMA.UPool.MyPool.AddObject("陨石", SLMALoader.SDic["moves"]["Move_Cannon_Barrage"], true, HideFlags.DontSave, null, 5436, true);
-            var katana = 陨石.GetComponentsInChildren<SpawnObject>();
-            for (int i = 0; i < katana.Length; i++)
+            var 陨石生成 = 陨石.GetComponentsInChildren<SpawnObject>();
+            for (int i = 0; i < 陨石生成.Length; i++)
             {
-                katana[i].objectToSpawn = 
+                陨石生成[i].objectToSpawn = 
                     石头;
-                katana[i].numberToSpawn *= 5;
+                陨石生成[i].numberToSpawn *= 5;
             }
-            var singlefrang = SLMA.UPool.MyPool.AddObject("甩石", SLMALoader.SDic["moves"]["Move_RedJade_Tornado"], true, HideFlags.DontSave, null, 86876, true).GetComponentsInChildren<SpawnObject>();
-            for (int i = 0; i < singlefrang.Length; i++)
+            var 甩石生成 = SLMA.UPool.MyPool.AddObject("甩石", SLMALoader.SDic["moves"]["Move_RedJade_Tornado"], true, HideFlags.DontSave, null, 86876, true).GetComponentsInChildren<SpawnObject>();
+            for (int i = 0; i < 甩石生成.Length; i++)
             {
-                singlefrang[i].objectToSpawn = 
+                甩石生成[i].objectToSpawn = 
                     石头;
-                singlefrang[i].numberToSpawn = 5;
-                singlefrang[i].spread = 15;
+                甩石生成[i].numberToSpawn = 5;
+                甩石生成[i].spread = 15;
             }
-            var BlastDoor = SLMATool.CreateUnit("Bad Moon Rising", null, null, null);
-            BlastDoor.health = 16900;
-            BlastDoor.LeftWeapon = huv;
-            BlastDoor.objectsToSpawnAsChildren = new GameObject[4]
+            var BadMoonRisingBase = SLMATool.CreateUnit("Bad Moon Rising", null, null, null);
+            BadMoonRisingBase.health = 16900;
+            BadMoonRisingBase.LeftWeapon = 石头发射;
+            BadMoonRisingBase.objectsToSpawnAsChildren = new GameObject[4]
             {
-                banana,
+                岩石风暴,
                 岩石格挡,
                 陨石,
                 UPool.MyPool.GetObject("甩石")
             };
-            BlastDoor.RightWeapon = huv;
-            BlastDoor.m_props = new GameObject[]
+            BadMoonRisingBase.RightWeapon = 石头发射;
+            BadMoonRisingBase.m_props = new GameObject[]
             {
                 SLMALoader.SDic["clothes"]["evil_slicey_skull001"],
                 SLMALoader.SDic["clothes"]["WetSuit001"],
@@ -346,7 +345,7 @@ namespace JOJO
                 SLMALoader.SDic["clothes"]["Medieval_Helmet004"],
                 SLMALoader.SDic["clothes"]["good_gauntlet_glove001"]
             };
-            BlastDoor.m_propData = new PropItemData[]
+            BadMoonRisingBase.m_propData = new PropItemData[]
             {
                 new PropItemData()
                 {
