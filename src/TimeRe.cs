@@ -8,26 +8,26 @@ public class TimeRe : Move
 {
     public override void DoMove(Rigidbody enemyWeapon, Rigidbody enemyTorso, DataHandler targetData)
     {
-        foreach (var dekb in Resources.FindObjectsOfTypeAll<TimeReBei>())
+        foreach (var recorder in Resources.FindObjectsOfTypeAll<TimeReBei>())
         {
-            dekb.retime = true;
+            recorder.retime = true;
         }
     }
     public void Update()
     {
         if(GetComponentInParent<Unit>().data.targetData != null)
         {
-            var andy = Resources.FindObjectsOfTypeAll<UnityEngine.Rigidbody>();
-            for (var kkkk = 0; kkkk < andy.Length; kkkk++)
+            var rigidbodies = Resources.FindObjectsOfTypeAll<UnityEngine.Rigidbody>();
+            for (var i = 0; i < rigidbodies.Length; i++)
             {
-                if (andy[kkkk].gameObject.activeInHierarchy && andy[kkkk].gameObject.scene.IsValid() &&
-                    !GetComponentInParent<Unit>().data.allRigs.AllRigs.Contains(andy[kkkk]) && 
-                    !andy[kkkk].gameObject.GetComponentInChildren<TimeReBei>() && 
-                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.allRigs.AllRigs.Contains(andy[kkkk])&&
-                    !GetComponentInParent<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(andy[kkkk]) &&
-                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(andy[kkkk]))
+                if (rigidbodies[i].gameObject.activeInHierarchy && rigidbodies[i].gameObject.scene.IsValid() &&
+                    !GetComponentInParent<Unit>().data.allRigs.AllRigs.Contains(rigidbodies[i]) && 
+                    !rigidbodies[i].gameObject.GetComponentInChildren<TimeReBei>() && 
+                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.allRigs.AllRigs.Contains(rigidbodies[i])&&
+                    !GetComponentInParent<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(rigidbodies[i]) &&
+                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(rigidbodies[i]))
                 {
-                    andy[kkkk].gameObject.AddComponent<TimeReBei>().retime = false;
+                    rigidbodies[i].gameObject.AddComponent<TimeReBei>().retime = false;
                 }
             }
         }
