@@ -22,8 +22,7 @@ namespace JOJO
             U.health = 2000;
             GameObject GU = MyPool.AddObject("替身使者-绿色法皇", U.UnitBase, true);
             GU.GetComponent<Unit>().Entity.GUID = new DatabaseID(12, 9478489);
-            UnitBlueprint UU = SLMATool.CreateUnit("Stand-hierophant");
-            UU.UnitBase = GU;
+            SLMATool.CreateUnit("Stand-hierophant").UnitBase = GU;
             GU.AddComponent<远程替身使者>().替身 = (UnitBlueprint)SLMATool.SLMADic["hierophant"];
             GU.GetComponent<远程替身使者>().射程 = 替身数据库.射程A;
             GU.GetComponent<远程替身使者>().速度 = 替身数据库.速B;
@@ -46,7 +45,6 @@ namespace JOJO
                     SLMALoader.SDic["clothes"]["Glasses003"] as GameObject,
                     SLMALoader.SDic["clothes"]["RockabillyHair001"] as GameObject
                 };
-            UnitBlueprint NU = U;
             PropItemData[] PD = new PropItemData[10];
             PD[0] = new PropItemData()
             {
@@ -106,7 +104,7 @@ namespace JOJO
                 m_colors = new int[] { 8 },
                 m_isTeamColor = new bool[1]
             };
-            NU.m_propData = PD;
+            U.m_propData = PD;
         }
         public void 绿色法皇()
         {
@@ -144,7 +142,6 @@ namespace JOJO
                     SLMALoader.SDic["clothes"]["Medieval_ThighArmor002"] as GameObject,
                     SLMALoader.SDic["clothes"]["Crusader_Knight_CalfArmor"] as GameObject
                 };
-            UnitBlueprint NU = UB;
             PropItemData[] PD = new PropItemData[6];
             PD[0] = new PropItemData()
             {
@@ -176,7 +173,7 @@ namespace JOJO
                 m_colors = new int[] { 40, 40, 40 },
                 m_isTeamColor = new bool[3]
             };
-            NU.m_propData = PD;
+            UB.m_propData = PD;
             GameObject O = MyPool.AddObject("绿宝石水花", SLMALoader.SDic["moves"]["BallAndChain_Jump"] as GameObject, true, HideFlags.DontSave, null, 925, true);
             O.AddComponent<绿宝石水花召唤>().spawn = JOJO包.LoadAsset<GameObject>("绿宝石水花");
             UnityEngine.Object.Destroy(MyPool.GetObject("绿宝石水花").GetComponentInChildren<DodgeMove>());
@@ -225,7 +222,6 @@ namespace JOJO
                     SLMALoader.SDic["clothes"]["Ancient_Beard002"] as GameObject,
                     SLMALoader.SDic["clothes"]["wilnyl_Gloves001"] as GameObject
                 };
-            UnitBlueprint NU = UB;
             PropItemData[] PD = new PropItemData[6];
             PD[0] = new PropItemData()
             {
@@ -257,18 +253,18 @@ namespace JOJO
                 m_colors = new int[] { -1 },
                 m_isTeamColor = new bool[1]
             };
-            NU.m_propData = PD;
+            UB.m_propData = PD;
         }
         public void 红色魔术师()
         {
-            GameObject O = MyPool.AddObject("魔术师头", SLMALoader.SDic["clothes"]["Farmer_Hat004"] as GameObject);
-            GameObject O_ = MyPool.AddObject("鸡嘴", SLMALoader.SDic["clothes"]["ToucanBeak001"] as GameObject);
-            GameObject O__ = MyPool.AddObject("头套", SLMALoader.SDic["clothes"]["SkeletonMask002"] as GameObject);
-            GameObject O___ = MyPool.AddObject("魔术师裤子1", SLMALoader.SDic["clothes"]["ElvisPants001"] as GameObject);
-            GameObject O____ = MyPool.AddObject("魔术师鞋子", SLMALoader.SDic["clothes"]["VigilanteBoots001"] as GameObject);
-            GameObject O_____ = MyPool.AddObject("魔术师裤子2", SLMALoader.SDic["clothes"]["misc_nightgownpants_001"] as GameObject);
-            GameObject O______ = MyPool.AddObject("皮肤", SLMALoader.SDic["clothes"]["SkeletonSuit001"] as GameObject);
-            GameObject O_______ = MyPool.AddObject("魔术师裤子3", SLMALoader.SDic["clothes"]["Pants002"] as GameObject);
+            MyPool.AddObject("魔术师头", SLMALoader.SDic["clothes"]["Farmer_Hat004"] as GameObject);
+            MyPool.AddObject("鸡嘴", SLMALoader.SDic["clothes"]["ToucanBeak001"] as GameObject);
+            MyPool.AddObject("头套", SLMALoader.SDic["clothes"]["SkeletonMask002"] as GameObject);
+            MyPool.AddObject("魔术师裤子1", SLMALoader.SDic["clothes"]["ElvisPants001"] as GameObject);
+            MyPool.AddObject("魔术师鞋子", SLMALoader.SDic["clothes"]["VigilanteBoots001"] as GameObject);
+            MyPool.AddObject("魔术师裤子2", SLMALoader.SDic["clothes"]["misc_nightgownpants_001"] as GameObject);
+            MyPool.AddObject("皮肤", SLMALoader.SDic["clothes"]["SkeletonSuit001"] as GameObject);
+            MyPool.AddObject("魔术师裤子3", SLMALoader.SDic["clothes"]["Pants002"] as GameObject);
             Renderer[] R = MyPool.GetObject("魔术师头").GetComponentsInChildren<Renderer>();
             TeamColor[] T = MyPool.GetObject("魔术师头").GetComponentsInChildren<TeamColor>();
             for (int i = 0; i < T.Length; i++)
