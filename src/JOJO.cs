@@ -146,31 +146,31 @@ public static class STool
 }
 public class 替身使者 : UnityEngine.MonoBehaviour
 {
-    public GameObject gameObject;
+    public GameObject 替身对象;
     public UnitBlueprint 替身;
     public 替身使者.状态 状态现状;
     public float 射程;
     public float 速度;
     private void Start()
     {
-        this.gameObject = this.替身.Spawn(base.transform.position, base.transform.rotation, base.GetComponent<Landfall.TABS.Unit>().data.team, 1f, default(TFBGames.UnitPoolInfo?))[0];
-        this.gameObject.transform.SetParent(base.GetComponent<Landfall.TABS.Unit>().transform);
+        this.替身对象 = this.替身.Spawn(base.transform.position, base.transform.rotation, base.GetComponent<Landfall.TABS.Unit>().data.team, 1f, default(TFBGames.UnitPoolInfo?))[0];
+        this.替身对象.transform.SetParent(base.GetComponent<Landfall.TABS.Unit>().transform);
     }
     private void Update()
     {
-        if (base.GetComponent<Landfall.TABS.Unit>().data.Dead || this.gameObject.GetComponent<Landfall.TABS.Unit>().data.Dead)
+        if (base.GetComponent<Landfall.TABS.Unit>().data.Dead || this.替身对象.GetComponent<Landfall.TABS.Unit>().data.Dead)
         {
             base.GetComponent<Landfall.TABS.Unit>().data.healthHandler.Die(null);
-            this.gameObject.GetComponent<Landfall.TABS.Unit>().data.healthHandler.Die(null);
+            this.替身对象.GetComponent<Landfall.TABS.Unit>().data.healthHandler.Die(null);
             base.GetComponent<Landfall.TABS.Unit>().data.health = 0f;
-            this.gameObject.GetComponent<Landfall.TABS.Unit>().data.health = 0f;
-            UnityEngine.Object.Destroy(this.gameObject);
+            this.替身对象.GetComponent<Landfall.TABS.Unit>().data.health = 0f;
+            UnityEngine.Object.Destroy(this.替身对象);
             base.enabled = false;
             return;
         }
         if (base.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= this.射程)
         {
-            if (this.gameObject.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
+            if (this.替身对象.GetComponent<Landfall.TABS.Unit>().data.targetData && Vector3.Distance(this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
             {
                 this.状态现状 = 替身使者.状态.战斗;
             }
@@ -181,7 +181,7 @@ public class 替身使者 : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (Vector3.Distance(base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position) >= this.射程)
+            if (Vector3.Distance(base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position) >= this.射程)
             {
                 this.状态现状 = 替身使者.状态.回归;
             }
@@ -194,11 +194,11 @@ public class 替身使者 : UnityEngine.MonoBehaviour
         {
             if (this.状态现状 == 替身使者.状态.攻击)
             {
-                this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position = Vector3.MoveTowards(this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position, this.速度);
+                this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position = Vector3.MoveTowards(this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.targetData.mainRig.transform.position, this.速度);
             }
             if (this.状态现状 == 替身使者.状态.回归)
             {
-                this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position = Vector3.MoveTowards(this.gameObject.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, this.速度);
+                this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position = Vector3.MoveTowards(this.替身对象.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, base.GetComponent<Landfall.TABS.Unit>().data.mainRig.transform.position, this.速度);
                 return;
             }
         }
@@ -207,7 +207,7 @@ public class 替身使者 : UnityEngine.MonoBehaviour
             if (base.GetComponent<Landfall.TABS.Unit>().Team == Team.Red)
             {
                 Rigidbody[] allRigs = base.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
-                Rigidbody[] allRigs2 = this.gameObject.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
+                Rigidbody[] allRigs2 = this.替身对象.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
                 for (int j = 0; j < allRigs2.Length; j++)
                 {
                     allRigs2[j].transform.position = STool.AddV3(allRigs[j].transform.position, -0.6f, 0.6f, 0f);
@@ -219,7 +219,7 @@ public class 替身使者 : UnityEngine.MonoBehaviour
             else
             {
                 Rigidbody[] allRigs3 = base.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
-                Rigidbody[] allRigs4 = this.gameObject.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
+                Rigidbody[] allRigs4 = this.替身对象.GetComponent<Landfall.TABS.Unit>().data.allRigs.AllRigs;
                 for (int k = 0; k < allRigs4.Length; k++)
                 {
                     allRigs4[k].transform.position = STool.AddV3(allRigs3[k].transform.position, 0.6f, 0.6f, 0f);
@@ -444,7 +444,7 @@ public class 白金1 : Move
         }
         for (int i = 0; i < 100; i++)
         {
-            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.mainRig.rotation).AddComponent<前进>().componentInChildren = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>();
+            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.rotation).AddComponent<前进>().componentInChildren = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>();
         }
     }
     public GameObject spawn;

@@ -23,9 +23,9 @@ public class TimeRe : Move
                 if (rigidbodies[i].gameObject.activeInHierarchy && rigidbodies[i].gameObject.scene.IsValid() &&
                     !GetComponentInParent<Unit>().data.allRigs.AllRigs.Contains(rigidbodies[i]) && 
                     !rigidbodies[i].gameObject.GetComponentInChildren<TimeReBei>() && 
-                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().data.allRigs.AllRigs.Contains(rigidbodies[i])&&
+                    !transform.root.GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.allRigs.AllRigs.Contains(rigidbodies[i])&&
                     !GetComponentInParent<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(rigidbodies[i]) &&
-                    !transform.root.GetComponentInChildren<替身使者>().gameObject.GetComponentInChildren<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(rigidbodies[i]))
+                    !transform.root.GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().GetComponentsInChildren<UnityEngine.Rigidbody>().Contains(rigidbodies[i]))
                 {
                     rigidbodies[i].gameObject.AddComponent<TimeReBei>().retime = false;
                 }

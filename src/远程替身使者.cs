@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class 远程替身使者 : MonoBehaviour
 {
-    public GameObject gameObject;
+    public GameObject 替身对象;
     public UnitBlueprint 替身;
     public 状态 状态现状;
     public float 射程;
@@ -22,24 +22,24 @@ public class 远程替身使者 : MonoBehaviour
     }
     private void Start()
     {
-        gameObject = 替身.Spawn(base.transform.position, base.transform.rotation, GetComponent<Unit>().data.team, 1f)[0];
-        gameObject.transform.SetParent(GetComponent<Unit>().transform);
+        替身对象 = 替身.Spawn(base.transform.position, base.transform.rotation, GetComponent<Unit>().data.team, 1f)[0];
+        替身对象.transform.SetParent(GetComponent<Unit>().transform);
     }
     private void Update()
     {
-        if (GetComponent<Unit>().data.Dead || gameObject.GetComponent<Unit>().data.Dead)
+        if (GetComponent<Unit>().data.Dead || 替身对象.GetComponent<Unit>().data.Dead)
         {
             GetComponent<Unit>().data.healthHandler.Die();
-            gameObject.GetComponent<Unit>().data.healthHandler.Die();
+            替身对象.GetComponent<Unit>().data.healthHandler.Die();
             GetComponent<Unit>().data.health = 0;
-            gameObject.GetComponent<Unit>().data.health = 0;
-            Destroy(gameObject);
+            替身对象.GetComponent<Unit>().data.health = 0;
+            Destroy(替身对象);
             enabled = false;
             return;
         }
         else if (GetComponent<Unit>().data.targetData && Vector3.Distance(GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 射程)
         {
-            if (gameObject.GetComponent<Unit>().data.targetData && Vector3.Distance(gameObject.GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
+            if (替身对象.GetComponent<Unit>().data.targetData && Vector3.Distance(替身对象.GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.targetData.mainRig.transform.position) <= 2.5f)
             {
                 状态现状 = 状态.战斗;
             }
@@ -48,7 +48,7 @@ public class 远程替身使者 : MonoBehaviour
                 状态现状 = 状态.攻击;
             }
         }
-        else if (Vector3.Distance(GetComponent<Unit>().data.mainRig.transform.position, gameObject.GetComponent<Unit>().data.mainRig.transform.position) >= 射程)
+        else if (Vector3.Distance(GetComponent<Unit>().data.mainRig.transform.position, 替身对象.GetComponent<Unit>().data.mainRig.transform.position) >= 射程)
         {
             状态现状 = 状态.回归;
         }
@@ -65,7 +65,7 @@ public class 远程替身使者 : MonoBehaviour
             case 状态.战斗:
                 return;
             case 状态.回归:
-                gameObject.GetComponent<Unit>().data.mainRig.transform.position = Vector3.MoveTowards(gameObject.GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.mainRig.transform.position, 速度);
+                替身对象.GetComponent<Unit>().data.mainRig.transform.position = Vector3.MoveTowards(替身对象.GetComponent<Unit>().data.mainRig.transform.position, GetComponent<Unit>().data.mainRig.transform.position, 速度);
                 return;
             default:
                 break;
@@ -74,7 +74,7 @@ public class 远程替身使者 : MonoBehaviour
         if (GetComponent<Unit>().Team == Team.Red)
         {
             var rigidbodies = GetComponent<Unit>().data.allRigs.AllRigs;
-            var rigidbodies2 = gameObject.GetComponent<Unit>().data.allRigs.AllRigs;
+            var rigidbodies2 = 替身对象.GetComponent<Unit>().data.allRigs.AllRigs;
             for (var s = 0; s < rigidbodies2.Length; s++)
             {
                 rigidbodies2[s].transform.position = rigidbodies[s].transform.position.AddV3(-.6f, .3f, 0);
@@ -86,7 +86,7 @@ public class 远程替身使者 : MonoBehaviour
         else
         {
             var rigidbodies = GetComponent<Unit>().data.allRigs.AllRigs;
-            var rigidbodies2 = gameObject.GetComponent<Unit>().data.allRigs.AllRigs;
+            var rigidbodies2 = 替身对象.GetComponent<Unit>().data.allRigs.AllRigs;
             for (var s = 0; s < rigidbodies2.Length; s++)
             {
                 rigidbodies2[s].transform.position = rigidbodies[s].transform.position.AddV3(.6f, .3f, 0);

@@ -32,7 +32,7 @@ public abstract class GameTest : IDisposable
     }
 
     protected static Unit StandOf(Unit user)
-        => (user.GetComponent<替身使者>() ? user.GetComponent<替身使者>().gameObject : user.GetComponent<远程替身使者>().gameObject).GetComponent<Unit>();
+        => (user.GetComponent<替身使者>() ? user.GetComponent<替身使者>().替身对象 : user.GetComponent<远程替身使者>().替身对象).GetComponent<Unit>();
 
     /// <summary>The components of the type in play: active, in the scene, not assets.</summary>
     protected static T[] InScene<T>() where T : Component
