@@ -444,7 +444,7 @@ public class 白金1 : Move
         }
         for (int i = 0; i < 100; i++)
         {
-            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.rotation).AddComponent<前进>().componentInChildren = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>();
+            Instantiate<GameObject>(this.spawn, STool.AddV3(base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.position,UnityEngine.Random.Range(-2.1f,2.1f), UnityEngine.Random.Range(-2.1f, 2.1f), UnityEngine.Random.Range(-2.1f, 2.1f)), base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>().data.mainRig.rotation).AddComponent<前进>().替身单位 = base.transform.root.GetComponentInChildren<Unit>().GetComponentInChildren<替身使者>().替身对象.GetComponentInChildren<Unit>();
         }
     }
     public GameObject spawn;

@@ -46,30 +46,27 @@ public class 白金2 : Move
 }
 public class 前进 : MonoBehaviour
 {
-    private Vector3 vector3;
-    public Unit componentInChildren;
+    public Unit 替身单位;
     public void Start()
     {
-        vector3 = this.transform.position;
-
         StartCoroutine_Auto(call());
     }
     public void Update()
     {
-        if (!componentInChildren || !componentInChildren.data.targetData)
+        if (!替身单位 || !替身单位.data.targetData)
         {
             UnityEngine.Object.Destroy(gameObject);
             return;
         }
-        transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(componentInChildren.data.targetData.mainRig.position - transform.position), 360 * Time.deltaTime);
-        transform.position = Vector3.MoveTowards(transform.position, componentInChildren.data.targetData.mainRig.position, 0.15f);
+        transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(替身单位.data.targetData.mainRig.position - transform.position), 360 * Time.deltaTime);
+        transform.position = Vector3.MoveTowards(transform.position, 替身单位.data.targetData.mainRig.position, 0.15f);
     }
     private IEnumerator call()
     {
         yield return new WaitForSeconds(1.55f);
 
         GameObject effect;
-        if (componentInChildren.transform.root.GetComponent<Unit>().unitBlueprint.Entity.Name == "Jan Pierre Polnareff")
+        if (替身单位.transform.root.GetComponent<Unit>().unitBlueprint.Entity.Name == "Jan Pierre Polnareff")
         {
             effect = Instantiate(SLMALoader.SDic["explosions"]["E_ExplosionChicken"] as GameObject, transform.position, transform.rotation);
             effect.GetComponentInChildren<Explosion>().force *= 0.01f;
@@ -78,10 +75,10 @@ public class 前进 : MonoBehaviour
             effect = Instantiate(SLMA.UPool.MyPool.GetObject("白金效果").gameObject, transform.position, transform.rotation);
         effect.SetActive(true);
         var teamHolder = GameObjectExtensions.FetchComponent<TeamHolder>(effect);
-        if (teamHolder && componentInChildren)
+        if (teamHolder && 替身单位)
         {
-            teamHolder.team = componentInChildren.Team;
-            teamHolder.spawner = componentInChildren.gameObject;
+            teamHolder.team = 替身单位.Team;
+            teamHolder.spawner = 替身单位.gameObject;
         }
 
         Destroy(gameObject);

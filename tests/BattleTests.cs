@@ -115,7 +115,7 @@ public class MoveTests : GameTest
         foreach (var gauntlet in stand.GetComponentsInChildren<MeleeWeapon>()) gauntlet.enabled = false; // their hits spawn the same blast
         var fists = InScene<前进>();
         Assert.Equal(100, fists.Length);
-        Assert.All(fists, f => Assert.Same(stand, f.componentInChildren));
+        Assert.All(fists, f => Assert.Same(stand, f.替身单位));
         Engine.Run(1.6f);
         Assert.Empty(InScene<前进>());
         var blasts = InScene<Explosion>().Where(e => e.name == "白金效果(Clone)").ToArray();
