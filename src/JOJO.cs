@@ -434,7 +434,7 @@ public static class 替身数据库
     }
 
 }
-public class 白金1 : Move
+public class 连打 : Move
 {
     public override void DoMove(Rigidbody enemyWeapon, Rigidbody enemyTorso, DataHandler targetData)
     {

@@ -321,12 +321,12 @@ namespace JOJO
             unitBlueprint2.movementSpeedMuiltiplier *= 2.5f;
             unitBlueprint2.UnitBase = SLMA.UPool.MyPool.GetObject("白金之星");
             GameObject @object = SLMA.UPool.MyPool.AddObject("白金连打", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 9678925, true);
-            @object.AddComponent<白金1>().spawn = JOJO包.LoadAsset<GameObject>("拳头");
+            @object.AddComponent<连打>().spawn = JOJO包.LoadAsset<GameObject>("拳头");
             UnityEngine.Object.Destroy((UnityEngine.Object)@object.GetComponentInChildren<DodgeMove>());
             @object.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("欧拉");
             @object.GetComponent<AudioSource>().playOnAwake = false;
             GameObject gameObject4 = SLMA.UPool.MyPool.AddObject("白金时停", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 76586378, true);
-            gameObject4.AddComponent<白金2>().时间 = 6f;
+            gameObject4.AddComponent<时停>().时间 = 6f;
             UnityEngine.Object.Destroy((UnityEngine.Object)gameObject4.GetComponentInChildren<DodgeMove>());
             gameObject4.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("承太郎时停");
             gameObject4.GetComponent<AudioSource>().playOnAwake = false;

@@ -254,7 +254,7 @@ namespace JOJO
                 }
             };
             var 连刺 = UPool.MyPool.AddObject("银色战车连刺", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 96725, true);
-            连刺.AddComponent<白金1>().spawn = JOJO包.LoadAsset<GameObject>("银色刺剑");
+            连刺.AddComponent<连打>().spawn = JOJO包.LoadAsset<GameObject>("银色刺剑");
             Debug.LogWarning("ad");
             UnityEngine.Object.Destroy(连刺.GetComponentInChildren<DodgeMove>());
             Debug.LogWarning("ad");

@@ -38,7 +38,7 @@ namespace JOJO
 
             var go = SLMA.UPool.MyPool.AddObject("dio连打", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 964578925, true);
             theWorldUnit.UnitBase = SLMA.UPool.MyPool.GetObject("the world base");
-            go.AddComponent<白金1>().spawn = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
+            go.AddComponent<连打>().spawn = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
             UnityEngine.Object.Destroy(go.GetComponentInChildren<DodgeMove>());
 
             go.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("木大");
@@ -53,7 +53,7 @@ namespace JOJO
 
             }
             var go2 = SLMA.UPool.MyPool.AddObject("dio时停", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 58634578, true);
-            go2.AddComponent<白金2>().时间 = 12;
+            go2.AddComponent<时停>().时间 = 12;
             UnityEngine.Object.Destroy(go2.GetComponentInChildren<DodgeMove>());
 
             go2.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("dio时停");

@@ -6,7 +6,7 @@ using System.Linq;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-public class 白金2 : Move
+public class 时停 : Move
 {
     public float 时间;
 

@@ -102,7 +102,7 @@ public class MoveTests : GameTest
     {
         var enemy = Dummy(Team.Blue, 6);
         Engine.Run(0.1f);
-        StandOf(user).GetComponentInChildren<白金1>().DoMove(null, enemy.data.mainRig, enemy.data);
+        StandOf(user).GetComponentInChildren<连打>().DoMove(null, enemy.data.mainRig, enemy.data);
         return enemy;
     }
 
@@ -152,7 +152,7 @@ public class MoveTests : GameTest
         var bystander = Spawn("UNIT_TRIBAL_CLUB", Team.Red, 5);
         Engine.Run(0.1f);
         var stand = StandOf(dio);
-        stand.GetComponentInChildren<白金2>().DoMove(null, null, null);
+        stand.GetComponentInChildren<时停>().DoMove(null, null, null);
         Assert.All(bystander.data.allRigs.AllRigs, r => Assert.True(r.isKinematic));
         Assert.All(dio.GetComponentsInChildren<Rigidbody>(), r => Assert.False(r.isKinematic));
         Engine.Run(11.8f);
