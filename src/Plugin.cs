@@ -224,40 +224,39 @@ namespace JOJO
         public static UnitBlueprint CreateUnit(string name, UnitBlueprint unit, Faction faction, Sprite sprite)
         {
             LandfallUnitDatabase landfallUnitDatabase = LandfallUnitDatabase.GetDatabase();
-            UnitBlueprint unitBlueprint1 = UnityEngine.Object.Instantiate<UnitBlueprint>((UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_TRIBAL_CLUB"]);
-            unitBlueprint1.m_props = (GameObject[])null;
-            unitBlueprint1.RightWeapon = (GameObject)null;
-            unitBlueprint1.MovementComponents = new List<IMovementComponent>()
+            UnitBlueprint blueprint = UnityEngine.Object.Instantiate<UnitBlueprint>((UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_TRIBAL_CLUB"]);
+            blueprint.m_props = null;
+            blueprint.RightWeapon = null;
+            blueprint.MovementComponents = new List<IMovementComponent>()
       {
-        (IMovementComponent) new KeepRangedDistance()
+        new KeepRangedDistance()
       };
-            UnitBlueprint unit1 = unitBlueprint1;
-            landfallUnitDatabase.AddUnitWithID(unit1);
-            unit1.Entity.Name = name;
-            unit1.Entity.SpriteIcon = sprite;
-            if ((UnityEngine.Object)faction != (UnityEngine.Object)null && (UnityEngine.Object)unit1 != (UnityEngine.Object)null)
+            landfallUnitDatabase.AddUnitWithID(blueprint);
+            blueprint.Entity.Name = name;
+            blueprint.Entity.SpriteIcon = sprite;
+            if (faction != null && blueprint != null)
             {
                 if (faction.Units == null)
-                    faction.Units = new UnitBlueprint[1] { unit1 };
+                    faction.Units = new UnitBlueprint[1] { blueprint };
                 else
                 {
-                    List<UnitBlueprint> list = ((IEnumerable<UnitBlueprint>)faction.Units).ToList<UnitBlueprint>();
-                    list.Add(unit1);
+                    List<UnitBlueprint> list = faction.Units.ToList();
+                    list.Add(blueprint);
                     faction.Units = list.ToArray();
                 }
             }
-            SLMATool.SLMADic.Add(name, unit1);
-            return unit1;
+            SLMATool.SLMADic.Add(name, blueprint);
+            return blueprint;
         }
         public static Sprite GetSprite(string name)
         {
             using (Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name))
             {
                 Texture2D tex = new Texture2D(4, 4);
-                byte[] buffer1 = new byte[manifestResourceStream.Length];
-                manifestResourceStream.Read(buffer1, 0, (int)manifestResourceStream.Length);
-                ImageConversion.LoadImage((Texture2D)tex, (byte[])buffer1);
-                return Sprite.Create(tex, new Rect(0.0f, 0.0f, (float)tex.width, (float)tex.height), new Vector2(0.5f, 0.5f));
+                byte[] buffer = new byte[manifestResourceStream.Length];
+                manifestResourceStream.Read(buffer, 0, (int)manifestResourceStream.Length);
+                ImageConversion.LoadImage(tex, buffer);
+                return Sprite.Create(tex, new Rect(0.0f, 0.0f, tex.width, tex.height), new Vector2(0.5f, 0.5f));
             }
         }
         public void 白金加承太郎()
