@@ -261,81 +261,79 @@ namespace JOJO
         }
         public void 白金加承太郎()
         {
-            GameObject gameObject1 = SLMA.UPool.MyPool.AddObject("替身拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, (Sprite)null, 25324563, false);
-            foreach (Renderer componentsInChild in gameObject1.GetComponentsInChildren<Renderer>())
-                componentsInChild.enabled = false;
-            (SLMA.UPool.MyPool.AddObject("白金效果", (GameObject)SLMALoader.SDic["explosions"]["E_ExplosionIceGiant"], true, HideFlags.DontSave, (Sprite)null, 25313, false).GetComponentInChildren<Explosion>()).ignoreTeamMates = true;
-            gameObject1.AddComponent<MeleeWeaponSpawn>().objectToSpawn = SLMA.UPool.MyPool.GetObject("白金效果");
-            GameObject gameObject2 = SLMA.UPool.MyPool.AddObject("隐形拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, (Sprite)null, 7968441, false);
-            foreach (Renderer componentsInChild in gameObject2.GetComponentsInChildren<Renderer>())
-                componentsInChild.enabled = false;
-            Faction faction = SLMATool.CreateFaction("JOJO", (UnitBlueprint[])null, (Sprite)null, 1616);
-            SLMA.s.SetField<Faction>(faction, "m_isSecret", (object)true);
+            GameObject standGauntlet = SLMA.UPool.MyPool.AddObject("替身拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, null, 25324563, false);
+            foreach (Renderer renderer in standGauntlet.GetComponentsInChildren<Renderer>())
+                renderer.enabled = false;
+            (SLMA.UPool.MyPool.AddObject("白金效果", (GameObject)SLMALoader.SDic["explosions"]["E_ExplosionIceGiant"], true, HideFlags.DontSave, null, 25313, false).GetComponentInChildren<Explosion>()).ignoreTeamMates = true;
+            standGauntlet.AddComponent<MeleeWeaponSpawn>().objectToSpawn = SLMA.UPool.MyPool.GetObject("白金效果");
+            GameObject invisibleGauntlet = SLMA.UPool.MyPool.AddObject("隐形拳套", (GameObject)SLMALoader.SDic["weapons"]["Leg_Boxer"], true, HideFlags.DontSave, null, 7968441, false);
+            foreach (Renderer renderer in invisibleGauntlet.GetComponentsInChildren<Renderer>())
+                renderer.enabled = false;
+            Faction faction = SLMATool.CreateFaction("JOJO", null, null, 1616);
+            SLMA.s.SetField<Faction>(faction, "m_isSecret", true);
             faction.Entity.SpriteIcon = JOJO.STARTING.GetSprite("JOJO.png");
-            LandfallUnitDatabase landfallUnitDatabase = LandfallUnitDatabase.GetDatabase();
-            UnitBlueprint unitBlueprint1 = SLMATool.CreateUnit("Jojotaro", (UnitBlueprint)null, faction, (Sprite)null);
-            unitBlueprint1.m_props = (GameObject[])null;
-            unitBlueprint1.RightWeapon = (GameObject)null;
-            unitBlueprint1.MovementComponents = new List<IMovementComponent>()
+            UnitBlueprint jojotaro = SLMATool.CreateUnit("Jojotaro", null, faction, null);
+            jojotaro.m_props = null;
+            jojotaro.RightWeapon = null;
+            jojotaro.MovementComponents = new List<IMovementComponent>()
       {
-        (IMovementComponent) new KeepRangedDistance()
+        new KeepRangedDistance()
       };
-            unitBlueprint1.Entity.SpriteIcon = JOJO.STARTING.GetSprite("承太郎.png");
-            unitBlueprint1.Entity.Name = "Jojotaro";
-            UnitBlueprint unitBlueprint2 = SLMATool.CreateUnit("白金之星", (UnitBlueprint)null, (Faction)null, (Sprite)null);
-            GameObject gameObject3 = SLMA.UPool.MyPool.AddObject("替身使者-白金之星", (UnityEngine.Object)unitBlueprint1.UnitBase, true, HideFlags.DontSave, (Sprite)null, 0, false);
-            gameObject3.GetComponent<Unit>().Entity.GUID = new DatabaseID((byte)12, 94789489U);
-            UnitBlueprint unitBlueprint3 = SLMATool.CreateUnit("Stand-Star Platinum", (UnitBlueprint)null, (Faction)null, (Sprite)null);
-            unitBlueprint3.UnitBase = gameObject3;
-            gameObject3.AddComponent<替身使者>().替身 = unitBlueprint2;
-            gameObject3.GetComponent<替身使者>().射程 = 替身数据库.射程C;
-            gameObject3.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
-            gameObject3.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
-            gameObject3.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
-            gameObject3.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
-            gameObject3.GetComponent<替身使者>().速度 = 替身数据库.速A;
-            UnityEngine.Debug.LogError((object)"fsdaf");
-            Material material1 = new Material(Shader.Find("Standard"));
-            material1.color = new Color(194f / 255f, 119f / 255f, 217f / 255f, 0.9f);
-            material1.SetFloat("_Mode", 3f);
-            material1.SetInt("_SrcBlend", 5);
-            material1.SetInt("_DstBlend", 10);
-            material1.EnableKeyword("_ALPHABLEND_ON");
-            material1.renderQueue = 3000;
-            TeamColor[] componentsInChildren = SLMA.UPool.MyPool.AddObject("白金之星", (UnityEngine.Object)unitBlueprint2.UnitBase, true, HideFlags.DontSave, (Sprite)null, 0, false).GetComponentsInChildren<TeamColor>();
-            for (int index = 0; index < componentsInChildren.Length; ++index)
+            jojotaro.Entity.SpriteIcon = JOJO.STARTING.GetSprite("承太郎.png");
+            jojotaro.Entity.Name = "Jojotaro";
+            UnitBlueprint starPlatinum = SLMATool.CreateUnit("白金之星", null, null, null);
+            GameObject jojotaroBase = SLMA.UPool.MyPool.AddObject("替身使者-白金之星", jojotaro.UnitBase, true, HideFlags.DontSave, null, 0, false);
+            jojotaroBase.GetComponent<Unit>().Entity.GUID = new DatabaseID(12, 94789489U);
+            SLMATool.CreateUnit("Stand-Star Platinum", null, null, null).UnitBase = jojotaroBase;
+            jojotaroBase.AddComponent<替身使者>().替身 = starPlatinum;
+            jojotaroBase.GetComponent<替身使者>().射程 = 替身数据库.射程C;
+            jojotaroBase.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            jojotaroBase.transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            jojotaroBase.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().blueMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            jojotaroBase.transform.GetChild(3).GetChild(1).GetComponentInChildren<ParticleTeamColor>().redMat = JOJO包.LoadAsset<Material>("白金之星皮肤");
+            jojotaroBase.GetComponent<替身使者>().速度 = 替身数据库.速A;
+            UnityEngine.Debug.LogError("fsdaf");
+            Material starPlatinumMaterial = new Material(Shader.Find("Standard"));
+            starPlatinumMaterial.color = new Color(194f / 255f, 119f / 255f, 217f / 255f, 0.9f);
+            starPlatinumMaterial.SetFloat("_Mode", 3f);
+            starPlatinumMaterial.SetInt("_SrcBlend", 5);
+            starPlatinumMaterial.SetInt("_DstBlend", 10);
+            starPlatinumMaterial.EnableKeyword("_ALPHABLEND_ON");
+            starPlatinumMaterial.renderQueue = 3000;
+            TeamColor[] teamColors = SLMA.UPool.MyPool.AddObject("白金之星", starPlatinum.UnitBase, true, HideFlags.DontSave, null, 0, false).GetComponentsInChildren<TeamColor>();
+            for (int index = 0; index < teamColors.Length; ++index)
             {
-                componentsInChildren[index].redMaterial = material1;
-                componentsInChildren[index].blueMaterial = material1;
+                teamColors[index].redMaterial = starPlatinumMaterial;
+                teamColors[index].blueMaterial = starPlatinumMaterial;
             }
-            unitBlueprint1.UnitBase = gameObject3;
-            unitBlueprint1.health = 2000f;
-            unitBlueprint1.forceCost = 10000U;
-            unitBlueprint1.LeftWeapon = gameObject2;
-            unitBlueprint1.RightWeapon = gameObject2;
-            承太郎(unitBlueprint1);
-            unitBlueprint2.health = 8000f;
-            unitBlueprint2.LeftWeapon = gameObject1;
-            unitBlueprint2.RightWeapon = gameObject1;
-            unitBlueprint2.movementSpeedMuiltiplier *= 2.5f;
-            unitBlueprint2.UnitBase = SLMA.UPool.MyPool.GetObject("白金之星");
-            GameObject @object = SLMA.UPool.MyPool.AddObject("白金连打", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 9678925, true);
-            @object.AddComponent<连打>().spawn = JOJO包.LoadAsset<GameObject>("拳头");
-            UnityEngine.Object.Destroy((UnityEngine.Object)@object.GetComponentInChildren<DodgeMove>());
-            @object.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("欧拉");
-            @object.GetComponent<AudioSource>().playOnAwake = false;
-            GameObject gameObject4 = SLMA.UPool.MyPool.AddObject("白金时停", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, (Sprite)null, 76586378, true);
-            gameObject4.AddComponent<时停>().时间 = 6f;
-            UnityEngine.Object.Destroy((UnityEngine.Object)gameObject4.GetComponentInChildren<DodgeMove>());
-            gameObject4.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("承太郎时停");
-            gameObject4.GetComponent<AudioSource>().playOnAwake = false;
-            GameObject gameObject5 = SLMA.UPool.MyPool.AddObject("白金格挡", (GameObject)SLMALoader.SDic["moves"]["BlockAlways"], true, HideFlags.DontSave, (Sprite)null, 6556, false);
-            gameObject5.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
-            gameObject5.GetComponentInChildren<BlockMove>().blockAngle = 360f;
-            gameObject5.GetComponentInChildren<BlockMove>().sliceEffect = JOJO包.LoadAsset<GameObject>("拳头");
-            gameObject5.GetComponentInChildren<BlockMove>().destoryProjectile = true;
-            gameObject5.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
-            foreach (EventCondition condition in gameObject4.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
+            jojotaro.UnitBase = jojotaroBase;
+            jojotaro.health = 2000f;
+            jojotaro.forceCost = 10000U;
+            jojotaro.LeftWeapon = invisibleGauntlet;
+            jojotaro.RightWeapon = invisibleGauntlet;
+            承太郎(jojotaro);
+            starPlatinum.health = 8000f;
+            starPlatinum.LeftWeapon = standGauntlet;
+            starPlatinum.RightWeapon = standGauntlet;
+            starPlatinum.movementSpeedMuiltiplier *= 2.5f;
+            starPlatinum.UnitBase = SLMA.UPool.MyPool.GetObject("白金之星");
+            GameObject rush = SLMA.UPool.MyPool.AddObject("白金连打", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 9678925, true);
+            rush.AddComponent<连打>().spawn = JOJO包.LoadAsset<GameObject>("拳头");
+            UnityEngine.Object.Destroy(rush.GetComponentInChildren<DodgeMove>());
+            rush.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("欧拉");
+            rush.GetComponent<AudioSource>().playOnAwake = false;
+            GameObject timeStop = SLMA.UPool.MyPool.AddObject("白金时停", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 76586378, true);
+            timeStop.AddComponent<时停>().时间 = 6f;
+            UnityEngine.Object.Destroy(timeStop.GetComponentInChildren<DodgeMove>());
+            timeStop.AddComponent<AudioSource>().clip = JOJO包.LoadAsset<AudioClip>("承太郎时停");
+            timeStop.GetComponent<AudioSource>().playOnAwake = false;
+            GameObject block = SLMA.UPool.MyPool.AddObject("白金格挡", (GameObject)SLMALoader.SDic["moves"]["BlockAlways"], true, HideFlags.DontSave, null, 6556, false);
+            block.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
+            block.GetComponentInChildren<BlockMove>().blockAngle = 360f;
+            block.GetComponentInChildren<BlockMove>().sliceEffect = JOJO包.LoadAsset<GameObject>("拳头");
+            block.GetComponentInChildren<BlockMove>().destoryProjectile = true;
+            block.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
+            foreach (EventCondition condition in timeStop.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
             {
                 if (condition.conditionType == EventCondition.ConditionType.Counter)
                 {
@@ -343,13 +341,13 @@ namespace JOJO
                     condition.counter = 26f;
                 }
             }
-            unitBlueprint2.objectsToSpawnAsChildren = new GameObject[3]
+            starPlatinum.objectsToSpawnAsChildren = new GameObject[3]
                                {
-         @object,
-         gameObject4,
-         gameObject5
+         rush,
+         timeStop,
+         block
                                };
-            白金(unitBlueprint2);
+            白金(starPlatinum);
         }
     }
 }
