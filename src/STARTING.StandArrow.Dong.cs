@@ -21,10 +21,9 @@ namespace JOJO
         public void 虫箭()
         {
             UnitBlueprint unitBlueprint = SLMATool.CreateUnit("虫箭shooter", (UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_MEDIEVAL_ARCHER"],(Faction)SLMATool.SLMADic["JOJO"], ((UnitBlueprint)SLMALoader.SDic["blueprints"]["UNIT_MEDIEVAL_ARCHER"]).Entity.SpriteIcon);
-            GameObject gameObject = UPool.MyPool.AddObject("虫箭", unitBlueprint.RightWeapon.GetComponent<RangeWeapon>().ObjectToSpawn);
-            UnityEngine.Object.Destroy(gameObject.GetComponentInChildren<TeamColor>());
-            GameObject gameObject2;
-            foreach (Renderer renderer in gameObject.GetComponentsInChildren<Renderer>())
+            GameObject arrow = UPool.MyPool.AddObject("虫箭", unitBlueprint.RightWeapon.GetComponent<RangeWeapon>().ObjectToSpawn);
+            UnityEngine.Object.Destroy(arrow.GetComponentInChildren<TeamColor>());
+            foreach (Renderer renderer in arrow.GetComponentsInChildren<Renderer>())
             {
                 Material[] materials = renderer.materials;
                 for (int i = 0; i < materials.Length; i++)
@@ -32,13 +31,13 @@ namespace JOJO
                     materials[i].color = new Color(0f, 1f, 0f);
                 }
             }
-            gameObject2 = UPool.MyPool.AddObject("虫弓", unitBlueprint.RightWeapon);
-            gameObject2.GetComponent<RangeWeapon>().ObjectToSpawn = gameObject;
-            gameObject2.GetComponent<RangeWeapon>().internalCooldown = 9999f;
-            gameObject2.GetComponent<RangeWeapon>().internalCounter = 9999f;
-            gameObject.AddComponent<虫箭>();
-            gameObject.GetComponentInChildren<ProjectileHit>().blockPoweredNeeded = float.MaxValue;
-            unitBlueprint.RightWeapon = gameObject2;
+            GameObject bow = UPool.MyPool.AddObject("虫弓", unitBlueprint.RightWeapon);
+            bow.GetComponent<RangeWeapon>().ObjectToSpawn = arrow;
+            bow.GetComponent<RangeWeapon>().internalCooldown = 9999f;
+            bow.GetComponent<RangeWeapon>().internalCounter = 9999f;
+            arrow.AddComponent<虫箭>();
+            arrow.GetComponentInChildren<ProjectileHit>().blockPoweredNeeded = float.MaxValue;
+            unitBlueprint.RightWeapon = bow;
 
         }
 
@@ -46,20 +45,20 @@ namespace JOJO
         {
             UnitBlueprint unitBlueprint = SLMATool.CreateUnit("东方", null, (Faction)SLMATool.SLMADic["JOJO"], GetSprite("Dong.png"));
             unitBlueprint.health = 2000f;
-            GameObject gameObject = UPool.MyPool.AddObject("替身使者-虚度光阴", unitBlueprint.UnitBase);
-            gameObject.GetComponent<Unit>().Entity.GUID = new DatabaseID(12, 724523556);
-            SLMATool.CreateUnit("Stand-loaf away my time", null, null, null).UnitBase = gameObject;
-            gameObject.AddComponent<替身使者>().替身 = (UnitBlueprint)SLMATool.SLMADic["虚度光阴"];
-            gameObject.GetComponent<替身使者>().射程 = 替身数据库.射程B;
-            gameObject.GetComponent<替身使者>().速度 = 替身数据库.速A;
-            GameObject gameObject2 = UPool.MyPool.AddObject("时间倒流", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 76512378, true);
-            gameObject2.AddComponent<TimeRe>();
-            UnityEngine.Object.Destroy(gameObject2.GetComponentInChildren<DodgeMove>());
+            GameObject dongBase = UPool.MyPool.AddObject("替身使者-虚度光阴", unitBlueprint.UnitBase);
+            dongBase.GetComponent<Unit>().Entity.GUID = new DatabaseID(12, 724523556);
+            SLMATool.CreateUnit("Stand-loaf away my time", null, null, null).UnitBase = dongBase;
+            dongBase.AddComponent<替身使者>().替身 = SLMATool.SLMADic["虚度光阴"];
+            dongBase.GetComponent<替身使者>().射程 = 替身数据库.射程B;
+            dongBase.GetComponent<替身使者>().速度 = 替身数据库.速A;
+            GameObject rewind = UPool.MyPool.AddObject("时间倒流", (GameObject)SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 76512378, true);
+            rewind.AddComponent<TimeRe>();
+            UnityEngine.Object.Destroy(rewind.GetComponentInChildren<DodgeMove>());
             unitBlueprint.objectsToSpawnAsChildren = new GameObject[]
             {
-                gameObject2
+                rewind
             };
-            unitBlueprint.UnitBase = gameObject;
+            unitBlueprint.UnitBase = dongBase;
             unitBlueprint.forceCost = 5000U;
             unitBlueprint.LeftWeapon = UPool.MyPool.GetObject("隐形拳套");
             unitBlueprint.RightWeapon = UPool.MyPool.GetObject("隐形拳套");
@@ -225,8 +224,8 @@ namespace JOJO
             unitBlueprint.m_propData = new PropItemData[0];
             foreach (TeamColor teamColor in UPool.MyPool.AddObject("虚度光阴模型", unitBlueprint.UnitBase).GetComponentsInChildren<TeamColor>())
             {
-                teamColor.blueMaterial = (Material)((Dictionary<string, object>)SLMALoader.SDic["materials"])["silver"];
-                teamColor.redMaterial = (Material)((Dictionary<string, object>)SLMALoader.SDic["materials"])["silver"];
+                teamColor.blueMaterial = SLMALoader.SDic["materials"]["silver"];
+                teamColor.redMaterial = SLMALoader.SDic["materials"]["silver"];
             }
             UPool.MyPool.GetObject("虚度光阴模型").transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleSystem>().startColor = new Color(0.4f, 0.4f, 0.4f);
             unitBlueprint.UnitBase = UPool.MyPool.GetObject("虚度光阴模型");
