@@ -22,38 +22,38 @@ namespace JOJO
         public Init()
         {
             var DataSet = LandfallUnitDatabase.GetDatabase();
-            foreach (var item3 in JOJO包.LoadAllAssets<GameObject>())
+            foreach (var asset in JOJO包.LoadAllAssets<GameObject>())
             {
-                if (item3 != null)
+                if (asset != null)
                 {
-                    if (item3.GetComponent<Unit>() != null)
+                    if (asset.GetComponent<Unit>() != null)
                     {
                         List<GameObject> Units = (List<GameObject>)typeof(LandfallUnitDatabase).GetField("UnitBases", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DataSet);
-                        Units.Add(item3);
+                        Units.Add(asset);
                         typeof(LandfallUnitDatabase).GetField("UnitBases", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DataSet,Units);
                     }
-                    else if (item3.GetComponent<WeaponItem>() != null)
+                    else if (asset.GetComponent<WeaponItem>() != null)
                     {
                         List<GameObject> Weapons = (List<GameObject>)typeof(LandfallUnitDatabase).GetField("Weapons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DataSet);
-                        Weapons.Add(item3);
+                        Weapons.Add(asset);
                         typeof(LandfallUnitDatabase).GetField("Weapons", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DataSet,Weapons);
                     }
-                    else if (item3.GetComponent<ProjectileEntity>() != null)
+                    else if (asset.GetComponent<ProjectileEntity>() != null)
                     {
                         List<GameObject> Projectiles = (List<GameObject>)typeof(LandfallUnitDatabase).GetField("Projectiles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DataSet);
-                        Projectiles.Add(item3);
+                        Projectiles.Add(asset);
                         typeof(LandfallUnitDatabase).GetField("Projectiles", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DataSet,Projectiles);
                     }
-                    else if (item3.GetComponent<SpecialAbility>() != null)
+                    else if (asset.GetComponent<SpecialAbility>() != null)
                     {
                         List<GameObject> CombatMoves = (List<GameObject>)typeof(LandfallUnitDatabase).GetField("CombatMoves", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DataSet);
-                        CombatMoves.Add(item3);
+                        CombatMoves.Add(asset);
                         typeof(LandfallUnitDatabase).GetField("CombatMoves", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DataSet, CombatMoves);
                     }
-                    else if (item3.GetComponent<PropItem>() != null)
+                    else if (asset.GetComponent<PropItem>() != null)
                     {
                         List<GameObject> CharacterProps = (List<GameObject>)typeof(LandfallUnitDatabase).GetField("CharacterProps", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DataSet);
-                        CharacterProps.Add(item3);
+                        CharacterProps.Add(asset);
                         typeof(LandfallUnitDatabase).GetField("CharacterProps", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DataSet, CharacterProps);
                     }
                 }
@@ -339,8 +339,7 @@ public class 加载 : MonoBehaviour
             GameObject
             secret = new GameObject();
             secret.name = "Secrets";
-            GameObject b = secret;
-            SLMA.s.SetField<SecretUnlock>(UnityEngine.Object.Instantiate<GameObject>(Init.JOJO包.LoadAsset<GameObject>("承太郎解锁"), b.transform, true).GetComponentInChildren<SecretUnlock>(), "m_secret_key", "承太郎JOJO");
+            SLMA.s.SetField<SecretUnlock>(UnityEngine.Object.Instantiate<GameObject>(Init.JOJO包.LoadAsset<GameObject>("承太郎解锁"), secret.transform, true).GetComponentInChildren<SecretUnlock>(), "m_secret_key", "承太郎JOJO");
         }
         if (scene.name == "UnitCreator_GamepadUI")
         {
