@@ -4,7 +4,6 @@ using System.Linq;
 using BepInEx;
 using UnityEngine;
 using Landfall.TABS;
-using UnityEngine;
 using Landfall.TABS.AI.Components;
 using HarmonyLib;
 using Landfall.TABS.AI.Components.Modifiers;

@@ -9,6 +9,6 @@ public class 绿宝石水花召唤 : Move
     public override void DoMove(Rigidbody enemyWeapon, Rigidbody enemyTorso, DataHandler targetData)
     {
         if (enemyTorso)
-            Instantiate(spawn, enemyTorso.position.AddV3(), enemyTorso.rotation, new GameObject().transform).AddComponent<绿宝石水花>();
+            Instantiate(spawn, enemyTorso.position, enemyTorso.rotation, new GameObject().transform).AddComponent<绿宝石水花>();
     }
 }
