@@ -3,34 +3,34 @@ using UnityEngine;
 
 public class TimeReBei : MonoBehaviour
 {
-    public List<Vector3> vector3 = new List<Vector3>();
+    public List<Vector3> positions = new List<Vector3>();
     public List<Quaternion> quaternions = new List<Quaternion>();
-    public List<Vector3> local = new List<Vector3>();
+    public List<Vector3> scales = new List<Vector3>();
     public bool retime = false;
     public void Update()
     {
         if (retime == false)
         {
-            vector3.Add(gameObject.transform.position);
+            positions.Add(gameObject.transform.position);
             quaternions.Add(transform.rotation);
-            local.Add(transform.localScale);
+            scales.Add(transform.localScale);
         }
         else
         {
-            if (vector3.Count >= 1 && quaternions.Count >= 1 && local.Count >= 1)
+            if (positions.Count >= 1 && quaternions.Count >= 1 && scales.Count >= 1)
             {
-                transform.position = vector3[vector3.Count - 1];
-                vector3.RemoveAt(vector3.Count - 1);
+                transform.position = positions[positions.Count - 1];
+                positions.RemoveAt(positions.Count - 1);
                 transform.rotation = quaternions[quaternions.Count - 1];
                 quaternions.RemoveAt(quaternions.Count - 1);
-                transform.localScale = local[local.Count - 1];
-                local.RemoveAt(local.Count - 1);
+                transform.localScale = scales[scales.Count - 1];
+                scales.RemoveAt(scales.Count - 1);
             }
             else
             {
-                vector3.Clear();
+                positions.Clear();
                 quaternions.Clear();
-                local.Clear();
+                scales.Clear();
                 retime = false;
             }
         }

@@ -177,7 +177,7 @@ public class MoveTests : GameTest
         Engine.Run(1f);
         var rewind = enemy.data.mainRig.GetComponent<TimeReBei>();
         Assert.False(rewind.retime);
-        Assert.NotEmpty(rewind.vector3);
+        Assert.NotEmpty(rewind.positions);
     }
 
     [Fact]
