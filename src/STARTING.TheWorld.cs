@@ -35,14 +35,14 @@ namespace JOJO
             }
             SLMA.UPool.MyPool.GetObject("the world base").transform.GetChild(3).GetChild(0).GetComponentInChildren<ParticleSystem>().startColor = new Color(0.8f, 0.8f, 0, 1);
 
-            var go = SLMA.UPool.MyPool.AddObject("dio连打", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 964578925, true);
+            var rush = SLMA.UPool.MyPool.AddObject("dio连打", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 964578925, true);
             theWorldUnit.UnitBase = SLMA.UPool.MyPool.GetObject("the world base");
-            go.AddComponent<连打>().spawn = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
-            UnityEngine.Object.Destroy(go.GetComponentInChildren<DodgeMove>());
+            rush.AddComponent<连打>().spawn = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
+            UnityEngine.Object.Destroy(rush.GetComponentInChildren<DodgeMove>());
 
-            go.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("木大");
-            go.GetComponent<AudioSource>().playOnAwake = false;
-            foreach (EventCondition eventCondition in go.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
+            rush.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("木大");
+            rush.GetComponent<AudioSource>().playOnAwake = false;
+            foreach (EventCondition eventCondition in rush.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
             {
                 if (eventCondition.conditionType is EventCondition.ConditionType.SecondsWaited)
                 {
@@ -51,21 +51,21 @@ namespace JOJO
                 }
 
             }
-            var go2 = SLMA.UPool.MyPool.AddObject("dio时停", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 58634578, true);
-            go2.AddComponent<时停>().时间 = 12;
-            UnityEngine.Object.Destroy(go2.GetComponentInChildren<DodgeMove>());
+            var timeStop = SLMA.UPool.MyPool.AddObject("dio时停", SLMALoader.SDic["moves"]["BallAndChain_Jump"], true, HideFlags.DontSave, null, 58634578, true);
+            timeStop.AddComponent<时停>().时间 = 12;
+            UnityEngine.Object.Destroy(timeStop.GetComponentInChildren<DodgeMove>());
 
-            go2.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("dio时停");
-            go2.GetComponent<AudioSource>().playOnAwake = false;
-            var go3 = SLMA.UPool.MyPool.AddObject("dio格挡", SLMALoader.SDic["moves"]["BlockAlways"], true, HideFlags.DontSave, null, 4540, false);
+            timeStop.AddComponent<AudioSource>().clip = JOJO.Init.JOJO包.LoadAsset<AudioClip>("dio时停");
+            timeStop.GetComponent<AudioSource>().playOnAwake = false;
+            var block = SLMA.UPool.MyPool.AddObject("dio格挡", SLMALoader.SDic["moves"]["BlockAlways"], true, HideFlags.DontSave, null, 4540, false);
 
-            go3.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
-            go3.GetComponentInChildren<BlockMove>().blockAngle = 360;
-            go3.GetComponentInChildren<BlockMove>().sliceEffect = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
-            go3.GetComponentInChildren<BlockMove>().destoryProjectile = true;
-            go3.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
+            block.GetComponentInChildren<BlockMove>().blockPower *= float.MaxValue;
+            block.GetComponentInChildren<BlockMove>().blockAngle = 360;
+            block.GetComponentInChildren<BlockMove>().sliceEffect = JOJO.Init.JOJO包.LoadAsset<GameObject>("dio拳头");
+            block.GetComponentInChildren<BlockMove>().destoryProjectile = true;
+            block.GetComponentInChildren<BlockMove>().timeBetweenMeleeBlocks = float.MinValue;
 
-            foreach (EventCondition eventCondition in go2.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
+            foreach (EventCondition eventCondition in timeStop.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
             {
                 if (eventCondition.conditionType is EventCondition.ConditionType.SecondsWaited)
                 {
@@ -73,7 +73,7 @@ namespace JOJO
                     eventCondition.counter = 26;
                 }
             }
-            theWorldUnit.objectsToSpawnAsChildren = (new List<GameObject> { go, go2, go3 }).ToArray();
+            theWorldUnit.objectsToSpawnAsChildren = (new List<GameObject> { rush, timeStop, block }).ToArray();
             theWorldUnit.m_props = new GameObject[] {
 
                   (GameObject)SLMALoader.SDic["clothes"]["Medieval_ShoulderPad003"],
